@@ -1,0 +1,167 @@
+using System;
+using System.Text;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using INIFormat;
+
+namespace Drucker
+{
+    /// <summary>
+    /// Command-line entry point. With -p alone it records all printers into the settings file;
+    /// adding -s instead applies the file's preferred printer as the system default.
+    /// </summary>
+    class Program
+    {
+        /// <summary>
+        /// Win32 call in winspool.drv; it returns false when the named printer cannot be made the
+        /// default, and SetLastError keeps the error code for Marshal.GetLastWin32Error.
+        /// </summary>
+        [DllImport("winspool.drv", SetLastError = true, CharSet = CharSet.Auto)]
+        public static extern bool SetDefaultPrinter(string Name);
+
+        [STAThread]
+        static void Main(string[] args)
+        {
+            string hilfetext = "Verwendung:\n\nDrucker.exe   -pAusgabedateiMitPfad    [-s(Standarddrucker setzen)]";
+
+            if (args.Length < 1)
+                MessageBox.Show(hilfetext, "Parameterfehler", 
+                                MessageBoxButtons.OK, 
+                                MessageBoxIcon.Error, 
+                                MessageBoxDefaultButton.Button1, 
+                                MessageBoxOptions.DefaultDesktopOnly);
+            else {
+                bool standard = false;
+                string drucker = "";
+
+                for (int i = 0; i < args.Length; i++)
+                {
+                    if (args[i].Length < 1) continue;
+                    if (args[i][0] != '-') continue;
+                    // Only the first two characters select the option and the rest is its value,
+                    // so "-pC:\Ablage\" yields the path "C:\Ablage\". A lone "-" reaches
+                    // Substring(0, 2) with too few characters.
+                    switch (args[i].Substring(0, 2))
+                    {
+                        case "-p":
+                            // A later -p replaces an earlier one, so the last path given wins.
+                            drucker = args[i].Substring(2);
+                            break;
+                        case "-s":
+                            standard = true;
+                            break;
+                    }
+                }
+
+                // After this message execution still continues with an empty path, which later
+                // resolves to "Drucker.ini" in the working directory.
+                if (drucker == "")
+                    MessageBox.Show(hilfetext, "Parameterfehler", 
+                                    MessageBoxButtons.OK, 
+                                    MessageBoxIcon.Error, 
+                                    MessageBoxDefaultButton.Button1, 
+                                    MessageBoxOptions.DefaultDesktopOnly);
+
+                if (standard)
+                    StandardDrucker(drucker);
+                else
+                    Drucker(drucker);
+            }
+        }
+
+        /// <summary>
+        /// Writes one section per installed printer with its tray count, each tray's RawKind and
+        /// name, then the summary section "Drucker" with count, names and default.
+        /// </summary>
+        private static void Drucker(string drucker)
+        {
+            // The path is taken as a folder prefix unless it already ends in the file name, so
+            // "C:\Ablage\" becomes "C:\Ablage\Drucker.ini"; without a trailing separator the name
+            // is glued onto the last folder name.
+            drucker += (drucker.EndsWith("Drucker.ini") ? "" : "Drucker.ini");
+
+            System.Drawing.Printing.PrintDocument doc;
+            int anzahlGesamt = 0;
+            string anzahlGesamtS = "";
+
+            doc = new System.Drawing.Printing.PrintDocument();
+            INIFormat.ProfileString.initProfileString(System.Text.Encoding.Default);
+            if (File.Exists(drucker))
+            {
+                try
+                {
+                    if ((anzahlGesamtS = INIFormat.ProfileString.readProfileString(drucker, "Drucker", "Anzahl")) != "")
+                        anzahlGesamt = int.Parse(anzahlGesamtS);
+                }
+                catch
+                {
+                    // A non-numeric "Anzahl" in an existing file makes the whole recording step
+                    // stop without writing anything.
+                    return;
+                }
+            }
+
+            string name;
+            string namen = "";
+
+            for (int i = 0; i < System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count; i++)
+            {
+                name = System.Drawing.Printing.PrinterSettings.InstalledPrinters[i];
+                // Names are joined with "|", e.g. "A|B|" trimmed to "A|B" below; a name containing
+                // "|" would split wrongly when read back.
+                namen += name + "|";
+                // Setting PrinterName switches PaperSources to that printer, so trays are read per
+                // printer inside the loop.
+                doc.PrinterSettings.PrinterName = name;
+
+                INIFormat.ProfileString.writeProfileString(drucker, name, "Anzahl", doc.PrinterSettings.PaperSources.Count.ToString());
+                for (int j = 0; j < doc.PrinterSettings.PaperSources.Count; j++)
+                {
+                    System.Drawing.Printing.PaperSource laufwerk = doc.PrinterSettings.PaperSources[j];
+                    INIFormat.ProfileString.writeProfileString(drucker, name, "Schacht" + (j + 1), laufwerk.RawKind.ToString());
+                    INIFormat.ProfileString.writeProfileString(drucker, name, "Bezeichnung" + (j + 1), laufwerk.SourceName);
+                }
+            }
+
+            if (namen.EndsWith("|")) namen = namen.Substring(0, namen.Length - 1);
+
+            INIFormat.ProfileString.writeProfileString(drucker, "Drucker", "Anzahl", System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count + "");
+            // An existing preferred printer is kept; only a blank entry is filled in.
+            if (INIFormat.ProfileString.readProfileString(drucker, "Drucker", "Standard") == "")
+            {
+                // doc still holds the last printer of the loop, so the default is recorded only if
+                // that last one is the current system default.
+                if (doc.PrinterSettings.IsDefaultPrinter)
+                    INIFormat.ProfileString.writeProfileString(drucker, "Drucker", "Standard", doc.PrinterSettings.PrinterName);
+            }
+
+            INIFormat.ProfileString.writeProfileString(drucker, "Drucker", "Namen", namen);
+        }
+
+        /// <summary>
+        /// Reads "Standard" from section "Drucker" and makes it the default; a missing file or read
+        /// error ends silently.
+        /// </summary>
+        private static void StandardDrucker(string drucker)
+        {
+            drucker += (drucker.EndsWith("Drucker.ini") ? "" : "Drucker.ini");
+            string name = "";
+
+            INIFormat.ProfileString.initProfileString(System.Text.Encoding.Default);
+            if (!File.Exists(drucker))
+                return;
+            try
+            {
+                name = INIFormat.ProfileString.readProfileString(drucker, "Drucker", "Standard");
+            }
+            catch
+            {
+                return;
+            }
+
+            // An empty name is passed on as well when the key is missing.
+            SetDefaultPrinter(name);
+        }
+    }
+}
