@@ -34,7 +34,7 @@ namespace DataMatrix
                 if (iInput == "") return;
                 if (File.Exists(iInput) == false) return;
                 if (iOutput == "")
-                    iOutput = Path.GetDirectoryName(iInput) + "\\" + Path.GetFileNameWithoutExtension(iInput) + ".gif";
+                    iOutput = Path.Combine(Path.GetDirectoryName(iInput), Path.GetFileNameWithoutExtension(iInput) + ".gif");
                 // An existing output is deleted before encoding, so a later failure leaves no
                 // file.
                 if (File.Exists(iOutput) == true)

@@ -53,26 +53,26 @@ namespace QR
                 // Caps on the joined text length, taken as the QR byte-mode capacity for the
                 // chosen level; text longer than this is cut, not rejected, so the code still
                 // fits.
-                ushort all = 4296; //0x10CC 4296
+                ushort all = 2953; //0x0B89 2953
                 String level = ProfileString.readProfileString(INPUT, "QR", "Level");
                 ECCLevel ecclevel;
                 switch (level)
                 {
                     case "H":
-                        all = 1852; //0x073C 1852
+                        all = 1273; //0x04F9 1273
                         ecclevel = ECCLevel.H;
                         break;
                     case "L":
-                        all = 4296; //0x10CC 4296
+                        all = 2953; //0x0B89 2953
                         ecclevel = ECCLevel.L;
                         break;
                     case "M":
-                        all = 3391; //0x0D3F 3391
+                        all = 2331; //0x091B 2331
                         ecclevel = ECCLevel.M;
                         break;
                     // Any level other than H, L or M, including an empty entry, falls back to Q.
                     default:
-                        all = 2420; //0x0974 2420
+                        all = 1663; //0x067F 1663
                         ecclevel = ECCLevel.Q;
                         break;
                 }

@@ -104,6 +104,7 @@ namespace Drucker
 
             string name;
             string namen = "";
+            string standardName = "";
 
             for (int i = 0; i < System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count; i++)
             {
@@ -114,6 +115,7 @@ namespace Drucker
                 // Setting PrinterName switches PaperSources to that printer, so trays are read per
                 // printer inside the loop.
                 doc.PrinterSettings.PrinterName = name;
+                if (doc.PrinterSettings.IsDefaultPrinter) standardName = name;
 
                 INIFormat.ProfileString.writeProfileString(drucker, name, "Anzahl", doc.PrinterSettings.PaperSources.Count.ToString());
                 for (int j = 0; j < doc.PrinterSettings.PaperSources.Count; j++)
@@ -130,10 +132,8 @@ namespace Drucker
             // An existing preferred printer is kept; only a blank entry is filled in.
             if (INIFormat.ProfileString.readProfileString(drucker, "Drucker", "Standard") == "")
             {
-                // doc still holds the last printer of the loop, so the default is recorded only if
-                // that last one is the current system default.
-                if (doc.PrinterSettings.IsDefaultPrinter)
-                    INIFormat.ProfileString.writeProfileString(drucker, "Drucker", "Standard", doc.PrinterSettings.PrinterName);
+                if (standardName != "")
+                    INIFormat.ProfileString.writeProfileString(drucker, "Drucker", "Standard", standardName);
             }
 
             INIFormat.ProfileString.writeProfileString(drucker, "Drucker", "Namen", namen);

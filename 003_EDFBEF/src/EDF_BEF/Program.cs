@@ -65,7 +65,7 @@ namespace EDF_BEF
 				retVal = ProfileString.readProfileString(Config_Pcfile,"EDIFACT","UNA");
 				// A missing UNA entry falls back to the default service string advice so the
 				// header always starts with one.
-				if (retVal == "") retVal = "UNA:+.?'";
+				if (retVal == "") retVal = "UNA:+.? '";
 				EDIFACT_Segment1 = retVal;
 
 				// EDIFACT.UNB auslesen
@@ -106,7 +106,7 @@ namespace EDF_BEF
 				
 				// If no UNB, UNH, BGM or NAD was found, the header is only the default UNA, and no
 				// output is written.
-				if (EDIFACT_Segment1 == "UNA:+.?'")return;
+				if (EDIFACT_Segment1 == "UNA:+.? '")return;
 
 				// Without an output path the input file is overwritten in place.
 				if (outputfile == "")
@@ -116,8 +116,8 @@ namespace EDF_BEF
 			
 			try
 			{
-				// The byte written between header, data and trailer is a space (0x20).
-				byte lf = Convert.ToByte(0x20);
+				// The byte written between header, data and trailer is a line feed (0x0A).
+				byte lf = Convert.ToByte(0x0A);
 				
 				byte[] recordData1 = null;
 				byte[] logData = null;

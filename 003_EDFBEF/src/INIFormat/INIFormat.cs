@@ -11,8 +11,7 @@ namespace INIFormat
 	public static class ProfileString
 	{
 		/// <summary>
-		/// Encoding used when writing INI files; the reader relies on File.ReadAllLines and does
-		/// not use it.
+		/// Encoding used when reading and writing INI files.
 		/// </summary>
 		public static Encoding enc = Encoding.UTF8;
 
@@ -36,7 +35,7 @@ namespace INIFormat
 				if (!File.Exists(datei)) return "";
 				
 				// String-Array for file
-				string[] Zeilen = File.ReadAllLines(datei);
+				string[] Zeilen = File.ReadAllLines(datei, enc == null ? Encoding.UTF8 : enc);
 				if (Zeilen.Length == 0) return "";
 				
 				// Chapter names may be passed with or without brackets; both "EDIFACT" and
@@ -125,7 +124,7 @@ namespace INIFormat
 				
 				// String-Array for file
 				Encoding ec = enc == null ? Encoding.UTF8 : enc;
-				string[] Zeilen = File.ReadAllLines(datei);
+				string[] Zeilen = File.ReadAllLines(datei, ec);
 				bool foundChapter = false;
 				
 				// Search chapter
@@ -305,11 +304,19 @@ namespace INIFormat
 				doc = new XmlDocument();
 				try
 				{
-					doc.LoadXml(datei);
+					doc.Load(datei);
 				}
 				catch {return;}
 				root = doc.DocumentElement;
 
+				XmlNode he = root.SelectSingleNode(absatz);
+				if (he == null)
+					he = root.AppendChild(doc.CreateElement(absatz));
+				XmlNode node = he.SelectSingleNode(element);
+				if (node == null)
+					node = he.AppendChild(doc.CreateElement(element));
+				node.InnerText = wert;
+				doc.Save(datei);
 			}
 			catch (Exception ex)
 			{

@@ -43,7 +43,7 @@ namespace PRAXIS_Stick
 	    return (id_arr[ 0 ] == ck % 94 + 33);
 	}
 
-	public static bool DateiDekodieren(string dDatei, string dPfad)
+	public static bool DateiDekodieren(string dDatei, string dPfad = "")
 	{
 	    if((dPfad.Length > 0) && (! dPfad.EndsWith( @"\" )) )
 		dPfad += @"\";
@@ -154,7 +154,7 @@ namespace PRAXIS_Stick
 	    }
 	}
 
-	public static bool DateiKodieren(string dDatei, string dPfad)
+	public static bool DateiKodieren(string dDatei, string dPfad = "")
 	{
 	    if(! File.Exists( GetUserPath() + dPfad + dDatei ))
 		return false;
@@ -379,12 +379,12 @@ namespace PRAXIS_Stick
 
 	public static void SetPath(string verzeichnis)
 	{
-	    pfad = verzeichnis + (verzeichnis.EndsWith( @"\" ) ? "" : @"\" );
+	    pfad = verzeichnis + (verzeichnis.EndsWith( @"\" ) || verzeichnis.EndsWith( "/" ) ? "" : @"\" );
 	}
 
 	public static void SetUserPath(string verzeichnis)
 	{
-	    anwender_pfad = verzeichnis + (verzeichnis.EndsWith( @"\" ) ? "" : @"\" );
+	    anwender_pfad = verzeichnis + (verzeichnis.EndsWith( @"\" ) || verzeichnis.EndsWith( "/" ) ? "" : @"\" );
 	}
     }
 }

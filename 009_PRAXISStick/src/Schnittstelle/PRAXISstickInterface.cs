@@ -83,7 +83,7 @@ namespace Schnittstelle
             XMLTags[11].Datei = "Organspende.xml"; XMLTags[11].Tag = null; XMLTags[11].Tags =
                 new string[]
                 {
-                    "Alles", "Anmerkung", "AOrgan", "Ausnahme", "Auswahl", "Bestaetigung", "Datum", "Kontaktperson", "Name", 
+                    "Alles", "Anmerkung", "AOrgan", "Ausnahme", "Auswahl", "Bestaetigt", "Datum", "Kontaktperson", "Name", 
                     "Nichts", "Ort", "Strasse", "Telefon", "WOrgan",
                 };
             XMLTags[12].Datei = "Patient.xml"; XMLTags[12].Tag = null; XMLTags[12].Tags =
@@ -407,6 +407,12 @@ namespace Schnittstelle
                     switch (task)
                     {
                         case "Aktualisieren":
+                            if (!found)
+                            {
+                                Fehler(daten, "Ergebnis", "Fehler", (++nFehler).ToString());
+                                Fehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "Neboli nájdené žiadne záznamy, ktoré chcete aktualizovať");
+                                return false;
+                            }
                             break;
                         case "Loeschen":
                             if (!found)
@@ -932,6 +938,12 @@ namespace Schnittstelle
                     switch (task)
                     {
                         case "Aktualisieren":
+                            if (!found)
+                            {
+                                XMLFehler(daten, "Ergebnis", "Fehler", (++nFehler).ToString());
+                                XMLFehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "Zu aktualisierender Datensatz nicht gefunden");
+                                return false;
+                            }
                             break;
                         case "Loeschen":
                             if (!found)
