@@ -132,7 +132,7 @@ namespace PRAXIS_Stick
                 return;
             }
 
-            pbBild.Load(CheckData.GetUserPath() + "BILDER\\" + bilddatei);
+            pbBild.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(CheckData.GetUserPath() + "BILDER\\" + bilddatei)));
             // The vertical bar appears only when the image, less the horizontal bar's height, is
             // taller than the box.
             if (pbBild.Image.Height - hScrollBar1.Height > pbBild.Height)
