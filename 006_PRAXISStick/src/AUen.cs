@@ -114,6 +114,9 @@ namespace PRAXIS_Stick
                     try
                     { zeile["Id"] = xmlknotenUnteranzeigeVonAU.SelectSingleNode("Id").InnerText; }
                     catch { }
+                    try
+                    { zeile["Diagnose"] = xmlknotenUnteranzeigeVonAU.SelectSingleNode("Diagnose").InnerText; }
+                    catch { }
 
                     try
                     {

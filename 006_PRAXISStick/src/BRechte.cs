@@ -48,10 +48,10 @@ namespace PRAXIS_Stick
       /// </summary>
       private const int BERECHTIGUNGEN = 4 * (int)Pos4.ENDE4 + 2 * (int)Pos2.ENDE2;
       /// <summary>
-      /// Write boxes of the Pos2 areas before Benutzer, indexed by Pos2 value (four entries);
-      /// filled while a doctor is read.
+      /// Write boxes of the Pos2 areas, indexed by Pos2 value (five entries); filled while a
+      /// doctor is read.
       /// </summary>
-      private CheckBox[] cbListe = new CheckBox[(int)Pos2.Benutzer];
+      private CheckBox[] cbListe = new CheckBox[(int)Pos2.ENDE2];
 
       public BRechte()
       {
@@ -91,7 +91,7 @@ namespace PRAXIS_Stick
           // alle Benutzerrechte auf null setzen
           for (int i = 0; i < BERECHTIGUNGEN; rechte[i++] = false) ;
           // cbListe is refilled area by area in ReadArzt.
-          for (int i = 0; i < (int)Pos2.Benutzer; cbListe[i++] = null) ;
+          for (int i = 0; i < (int)Pos2.ENDE2; cbListe[i++] = null) ;
 
           aerzte = new XmlDocument();
           // With no resolver, external DTDs and entities are not fetched while loading.
@@ -617,6 +617,7 @@ namespace PRAXIS_Stick
           rechte[BERECHTIGUNG_2_FELDER + (int)Pos2.Benutzer * 2 + 0] = cbRBenutzer.Checked;
           cbWBenutzer.Checked = s.IndexOf('W') >= 0;
           rechte[BERECHTIGUNG_2_FELDER + (int)Pos2.Benutzer * 2 + 1] = cbWBenutzer.Checked;
+          cbListe[(int)Pos2.Benutzer] = cbWBenutzer;
         }
         catch
         {

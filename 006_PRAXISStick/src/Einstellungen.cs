@@ -144,8 +144,8 @@ namespace PRAXIS_Stick
 
     private void cbNotfall_CheckedChanged(object sender, EventArgs e)
     {
-      // The box is compared with the value read at load, so setting it to that same value writes
-      // nothing.
+      // The box is compared with the value last saved (read at load, kept in step after each
+      // save), so setting it to that same value writes nothing.
       if (nf == cbNotfall.Checked)
         return;
       // The change is saved only when the ID given to the constructor equals CheckData.card_id.
@@ -174,6 +174,7 @@ namespace PRAXIS_Stick
           return;
         }
         xml_doc.Save(CheckData.GetUserPath() + xmlFile);
+        nf = cbNotfall.Checked;
         try
         {
           // This marks the file for syncing. The empty catch lets a repeated Add for an already
@@ -216,6 +217,7 @@ namespace PRAXIS_Stick
             return;
           }
           xml_doc.Save(CheckData.GetUserPath() + xmlFile);
+          organ = cbOrganspendeausweis.Checked;
           try
           {
             PRAXISstick.htAendern.Add(xmlFile, null);
@@ -255,6 +257,7 @@ namespace PRAXIS_Stick
           return;
         }
         xml_doc.Save(CheckData.GetUserPath() + xmlFile);
+        verfuegung = cbPatientenverfuegung.Checked;
         try
         {
           PRAXISstick.htAendern.Add(xmlFile, null);
@@ -295,6 +298,7 @@ namespace PRAXIS_Stick
           return;
         }
         xml_doc.Save(CheckData.GetUserPath() + xmlFile);
+        testament = cbTestament.Checked;
         try
         {
           PRAXISstick.htAendern.Add(xmlFile, null);

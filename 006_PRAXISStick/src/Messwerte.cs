@@ -561,9 +561,9 @@ namespace PRAXIS_Stick
                     row["BMI"] = (float)dgvTabelle.Rows[RIC].Cells[COL_BMI].Value;
                 if (dgvTabelle.Rows[RIC].Cells[COL_GVON].Value != DBNull.Value)
                     row["NormalgewichtVon"] = (float)dgvTabelle.Rows[RIC].Cells[COL_GVON].Value;
-                if (dgvTabelle.Rows[RIC].Cells[COL_GVON].Value != DBNull.Value)
-                    row["Idealgewicht"] = (float)dgvTabelle.Rows[RIC].Cells[COL_GIDEAL].Value;
                 if (dgvTabelle.Rows[RIC].Cells[COL_GIDEAL].Value != DBNull.Value)
+                    row["Idealgewicht"] = (float)dgvTabelle.Rows[RIC].Cells[COL_GIDEAL].Value;
+                if (dgvTabelle.Rows[RIC].Cells[COL_GBIS].Value != DBNull.Value)
                     row["NormalgewichtBis"] = (float)dgvTabelle.Rows[RIC].Cells[COL_GBIS].Value;
                 row["Id"] = "";
                 row["Aenderung"] = 'N';
@@ -630,13 +630,13 @@ namespace PRAXIS_Stick
                         if (node.SelectSingleNode("Id").InnerText == id)
                         {
                             // An entry whose ArztCode differs from the current user is deleted
-                            // only after a second confirmation. Answering No leaves the file
-                            // untouched, but the row is still removed from the grid below.
+                            // only after a second confirmation. Answering No keeps the entry in
+                            // the file and its row in the grid.
                             if (node.SelectSingleNode("ArztCode").InnerText != anwender && 
                                 MessageBox.Show("Záznam bol pridaný iným užívateľom\nZáznam napriek tomu vymazať?",
                                 "Varovanie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                             {
-                                break;
+                                return;
                             }
                             // The deletion is written to the file at once and does not wait for
                             // Save.
@@ -814,6 +814,7 @@ namespace PRAXIS_Stick
                             }
                             catch { }
                             doc.Save(CheckData.GetUserPath() + xmlFile);
+                            dgvTabelle.Rows[z].Cells["Id"].Value = paraid;
                         }
                         init = true;
                         dgvTabelle.Rows[z].Cells["Aenderung"].Value = '0';
@@ -1601,6 +1602,7 @@ namespace PRAXIS_Stick
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "PRAXISstick: Namerané hodnoty";
             this.Load += new EventHandler(this.Messwerte_Load);
+            this.KeyUp += new KeyEventHandler(this.Messwerte_KeyUp);
             ((ISupportInitialize)(this.dgvTabelle)).EndInit();
             this.gbAuswahl.ResumeLayout(false);
             this.gbAuswahl.PerformLayout();

@@ -232,6 +232,7 @@ namespace PRAXIS_Stick
 					//	PW ändern
 					try
 					{
+						CheckData.GetUser();	//	legt <Anwender> an, falls es fehlt (für <NeuCode>)
 						System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
 						xmlDocument.Load(pfad);
 						System.Xml.XmlNode node = xmlDocument.DocumentElement;

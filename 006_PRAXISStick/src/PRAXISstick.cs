@@ -1180,9 +1180,9 @@ namespace PRAXIS_Stick
                 {
                     string s = File.ReadAllText(CheckData.GetPath()+"CID");
                     // Assignment inside the condition: stickvorhanden becomes true only when the
-                    // CID text equals CheckData.card_id. A mismatch leaves it false and breaks
-                    // out.
-                    if (!(stickvorhanden = s == CheckData.card_id)) break;
+                    // CID text equals the card ID captured at start (cid). A mismatch leaves it
+                    // false and breaks out.
+                    if (!(stickvorhanden = s == cid)) break;
                 }
                 catch
                 {
@@ -1382,7 +1382,11 @@ namespace PRAXIS_Stick
 					//Einstellungen speichern
 					xmlDoc.Save(CheckData.GetUserPath()+sFile);
 
+					// The plain copy is kept for the settings dialog, as CheckData.GetUser does.
+					bool ini=CheckData.Init_Stick;
+					CheckData.Init_Stick=true;
 					CheckData.DateiKodieren(sFile);
+					CheckData.Init_Stick=ini;
 
 					try{htAendern.Add(sFile,null);}catch{}
 				}

@@ -39,6 +39,7 @@ namespace PRAXIS_Stick
             this.rbFach.TabStop = true;
             this.rbFach.Text = "Špec.";
             this.rbFach.UseVisualStyleBackColor = true;
+            this.rbFach.CheckedChanged += new System.EventHandler(this.rbFach_CheckedChanged);
             // 
             // bStatus
             // 
@@ -94,6 +95,7 @@ namespace PRAXIS_Stick
             this.rbArzt.TabStop = true;
             this.rbArzt.Text = "Stomatológ";
             this.rbArzt.UseVisualStyleBackColor = true;
+            this.rbArzt.CheckedChanged += new System.EventHandler(this.rbArzt_CheckedChanged);
             // 
             // gbAuswahl
             // 
@@ -118,6 +120,7 @@ namespace PRAXIS_Stick
             this.rbDatum.TabStop = true;
             this.rbDatum.Text = "Dátum";
             this.rbDatum.UseVisualStyleBackColor = true;
+            this.rbDatum.CheckedChanged += new System.EventHandler(this.rbDatum_CheckedChanged);
             // 
             // rbAlle
             // 
@@ -130,6 +133,7 @@ namespace PRAXIS_Stick
             this.rbAlle.TabStop = true;
             this.rbAlle.Text = "Všetko";
             this.rbAlle.UseVisualStyleBackColor = true;
+            this.rbAlle.CheckedChanged += new System.EventHandler(this.rbAlle_CheckedChanged);
             // 
             // bHilfe
             // 

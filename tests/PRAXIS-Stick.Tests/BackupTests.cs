@@ -1,0 +1,52 @@
+using System.IO;
+using System.Windows.Forms;
+using PRAXIS_Stick;
+using Xunit;
+
+public class BackupTests
+{
+    // The backup root is the user path plus "-Backup\"; here the user path ends in "/", so it is
+    // the folder -Backup inside the test's user path. The restore button is not pressed: it asks
+    // for a drive letter (DriveInfo) and copies onto the stick's root.
+    [Fact]
+    public void Sichern_unter_neuer_Kennung_listen_loeschen_dann_Einstellungen()
+    {
+        Oberflaeche.Ausfuehren(() =>
+        {
+            Stick s = Stick.Standard();
+            PRAXISstick f = new PRAXISstick();
+            f.Show();
+            Oberflaeche.Feld<TextBox>(f, "tbPasswort").Text = "tajne";
+            Oberflaeche.Klick(f, "tbPasswort_Validated");
+            Oberflaeche.Antworten.Enqueue(DialogResult.OK);   // "Nie sú k dispozícii záložné kópie"
+            Oberflaeche.Dialog<Backup>(() =>
+                Oberflaeche.Dialog<Kennung>(() => Oberflaeche.Klick(f, "bBackup_Click"), k =>
+                {
+                    Oberflaeche.Feld<TextBox>(k, "tbKennung").Text = "Jana2024";
+                    Oberflaeche.Klick(k, "bOK_Click");
+                }), b =>
+                {
+                    string kennung = Directory.GetDirectories(s.Anwender + "-Backup")[0];
+                    Assert.Contains("<Code>Jana2024</Code>", File.ReadAllText(s.Anwender + "-Backup/Kennung.xml"));
+                    Oberflaeche.Klick(b, "bSichern_Click");
+                    ListBox liste = Oberflaeche.Feld<ListBox>(b, "lbBackups");
+                    Assert.Single(liste.Items);
+                    string kopie = Directory.GetDirectories(kennung)[0];
+                    Assert.Equal(File.ReadAllText(s.Pfad + "Patient.xml"), File.ReadAllText(kopie + "/Patient.xml"));
+                    Assert.True(File.Exists(kopie + "/CID"));
+
+                    liste.SelectedIndex = 0;
+                    Oberflaeche.Antworten.Enqueue(DialogResult.Yes);   // "Odstrániť vybranú záložnú kópiu?"
+                    Oberflaeche.Klick(b, "bLoeschen_Click");
+                    Assert.Empty(liste.Items);
+                    Assert.False(Directory.Exists(kopie));
+                    // Mono validates every box when the dialog closes, the empty identifier box too.
+                    Oberflaeche.Antworten.Enqueue(DialogResult.OK);   // "Identifikátor musí obsahovať najmenej 4 znaky"
+                });
+            // The settings still open after the first backup has written the identifier.
+            Oberflaeche.Dialog<Einstellungen>(() => Oberflaeche.Klick(f, "bEinstellungen_Click"), d => { });
+            f.Close();
+            Assert.Contains("<BackupVerzeichnis>", s.Lesen("Einstellungen.xml"));
+        });
+    }
+}

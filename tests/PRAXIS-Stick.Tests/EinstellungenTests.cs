@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+using PRAXIS_Stick;
+using Xunit;
+
+public class EinstellungenTests
+{
+    [Fact]
+    public void Schalter_aus_sperrt_Knopf_und_wird_gespeichert()
+    {
+        Oberflaeche.Ausfuehren(() =>
+        {
+            Stick s = Stick.Standard();
+            s.Datei("Einstellungen.xml", "<Einstellungen><Notfall>1</Notfall><Organspendeausweis>1</Organspendeausweis>"
+                + "<Patientenverfuegung>1</Patientenverfuegung><Testament>0</Testament></Einstellungen>");
+            PRAXISstick f = new PRAXISstick();
+            f.Show();
+            Oberflaeche.Feld<TextBox>(f, "tbPasswort").Text = "tajne";
+            Oberflaeche.Klick(f, "tbPasswort_Validated");
+            Oberflaeche.Dialog<Einstellungen>(() => Oberflaeche.Klick(f, "bEinstellungen_Click"), d =>
+            {
+                Oberflaeche.Feld<CheckBox>(d, "cbNotfall").Checked = false;
+                // on and off again
+                Oberflaeche.Feld<CheckBox>(d, "cbTestament").Checked = true;
+                Oberflaeche.Feld<CheckBox>(d, "cbTestament").Checked = false;
+            });
+            Assert.False(Oberflaeche.Feld<Button>(f, "bNotfall").Enabled);
+            Assert.False(Oberflaeche.Feld<Button>(f, "bTestament").Enabled);
+            Assert.True(Oberflaeche.Feld<Button>(f, "bOrganspendeausweis").Enabled);
+            f.Close();
+            string einstellungen = s.Lesen("Einstellungen.xml");
+            Assert.Contains("<Notfall>0</Notfall>", einstellungen);
+            Assert.Contains("<Testament>0</Testament>", einstellungen);
+        });
+    }
+}
