@@ -206,7 +206,17 @@ namespace PRAXIS_Stick
                 return;
             }
 
-            string kopie = CheckData.GetUserPath() + "BEFUNDE\\" + befunddatei;
+            tbBefund.Text = Zeigen(befunddatei, "BEFUNDE\\", byte_pruef, crc);
+        }
+
+        /// <summary>
+        /// Decodes a file stored under ordner on the stick and checks its CRC. A text file is
+        /// returned and its plain copy deleted; any other file goes to the system's viewer and its
+        /// copy is deleted when the program ends. Also used by Untersuchungen.
+        /// </summary>
+        internal static string Zeigen(string datei, string ordner, UInt16 byte_pruef, UInt16 crc)
+        {
+            string kopie = CheckData.GetUserPath() + ordner + datei;
             try
             {
                 // DateiDekodierenEx does nothing, and gives no CRC, while the plain copy exists, so a
@@ -215,37 +225,36 @@ namespace PRAXIS_Stick
                 if (File.Exists(kopie))
                 {
                     try { File.Delete(kopie); }
-                    catch { Process.Start(kopie); return; }
+                    catch { Process.Start(kopie); return ""; }
                 }
 
                 UInt16 crpz = 0;
-                CheckData.DateiDekodierenEx(befunddatei, "BEFUNDE\\", byte_pruef, out crpz);
+                CheckData.DateiDekodierenEx(datei, ordner, byte_pruef, out crpz);
 
                 //Prüfung der CRCs
                 if (crc != crpz)
                 {
                     MessageBox.Show("CRC chyba", "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     File.Delete(kopie);
-                    return;
+                    return "";
                 }
 
-                if (Path.GetExtension(befunddatei).ToUpper() == ".TXT")
+                if (Path.GetExtension(datei).ToUpper() == ".TXT")
                 {
-                    // Textbefunde legt die Arztseite in UTF-8 ab
-                    tbBefund.Text = File.ReadAllText(kopie, Encoding.UTF8);
+                    // Textdateien legt die Arztseite in UTF-8 ab
+                    string text = File.ReadAllText(kopie, Encoding.UTF8);
                     File.Delete(kopie);
+                    return text;
                 }
-                else
-                {
-                    // die Kopie wird beim Beenden gelöscht
-                    try { PRAXISstick.htLoeschen.Add("BEFUNDE\\" + befunddatei, null); } catch { }
-                    Process.Start(kopie);
-                }
+                // die Kopie wird beim Beenden gelöscht
+                try { PRAXISstick.htLoeschen.Add(ordner + datei, null); } catch { }
+                Process.Start(kopie);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
+            return "";
         }
 
         private void dgvBefunde_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -9,7 +9,6 @@ namespace PRAXIS_Stick
     {
         const string xmlFile = "Notfall.xml";
         XmlDocument notfall;
-        XmlNode erster;
         /// <summary>
         /// Compared with CheckData.card_id when a password is entered.
         /// </summary>
@@ -37,34 +36,7 @@ namespace PRAXIS_Stick
         {
             try
             {
-                notfall = new XmlDocument();
-                notfall.XmlResolver = null;
-                // The caller has decoded the file into the user path.
-                notfall.Load(CheckData.GetUserPath() + xmlFile);
-                erster = notfall.DocumentElement;
-                try
-                {
-                    lDatum.Text = erster.SelectSingleNode("Datum").InnerText;
-                }
-                catch
-                {
-                    lDatum.Text = "";
-                }
-                // Each text box is named "tb" + its element; a missing element leaves that box
-                // empty.
-                foreach (Control c in gbNotfall.Controls)
-                {
-                    if (!(c is TextBox))
-                        continue;
-                    try
-                    {
-                        c.Text = erster.SelectSingleNode(c.Name.Substring(2)).InnerText;
-                    }
-                    catch
-                    {
-                        c.Text = "";
-                    }
-                }
+                notfall = Lesen(xmlFile, gbNotfall, lDatum);
             }
             catch (Exception ex)
             {
@@ -74,34 +46,7 @@ namespace PRAXIS_Stick
 
         private void tbTexte_Validated(object sender, EventArgs e)
         {
-            TextBox tb = (TextBox)sender;
-            try
-            {
-                string tag = tb.Name.Substring(2);
-                XmlNode knoten = erster.SelectSingleNode(tag);
-                // Leaving a box without a change writes nothing.
-                if ((knoten == null ? "" : knoten.InnerText) == tb.Text)
-                    return;
-                if (knoten == null)
-                    knoten = erster.AppendChild(notfall.CreateElement(tag));
-                knoten.InnerText = tb.Text;
-                XmlNode datum = erster.SelectSingleNode("Datum");
-                if (datum == null)
-                    datum = erster.AppendChild(notfall.CreateElement("Datum"));
-                // As in Organspende, Datum gets the current culture's short date.
-                datum.InnerText = lDatum.Text = DateTime.Now.Date.ToString("d");
-                notfall.Save(CheckData.GetUserPath() + xmlFile);
-                try
-                {
-                    // The file is encoded back onto the stick when the main form closes.
-                    PRAXISstick.htAendern.Add(xmlFile, null);
-                }
-                catch { }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
+            Speichern(notfall, xmlFile, (TextBox)sender, lDatum);
         }
 
         private void tbPasswort_Validated(object sender, EventArgs e)
@@ -111,20 +56,96 @@ namespace PRAXIS_Stick
             // CheckData.card_id.
             if (cid != CheckData.card_id) return;
             // The caller has decoded PW.xml and deletes the copy when the dialog closes.
-            bool enabled = tbPasswort.Text == CheckData.GetPW();
-            // The group box starts disabled, so only a correct password allows editing. A wrong
-            // one disables it again.
-            gbNotfall.Enabled = enabled;
-            if (enabled)
+            Freigeben(tbPasswort.Text == CheckData.GetPW(), gbNotfall, tbPasswort, errorProvider1);
+        }
+
+        /// <summary>
+        /// Loads the file the caller decoded into the user path and fills the date label and each
+        /// text box of the group, named "tb" + its element; a missing element leaves that box
+        /// empty. Also used by Verfuegung and Testament.
+        /// </summary>
+        internal static XmlDocument Lesen(string datei, Control gruppe, Label datum)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.Load(CheckData.GetUserPath() + datei);
+            XmlNode erster = doc.DocumentElement;
+            try
             {
-                errorProvider1.SetError(tbPasswort, "");
+                datum.Text = erster.SelectSingleNode("Datum").InnerText;
+            }
+            catch
+            {
+                datum.Text = "";
+            }
+            foreach (Control c in gruppe.Controls)
+            {
+                if (!(c is TextBox))
+                    continue;
+                try
+                {
+                    c.Text = erster.SelectSingleNode(c.Name.Substring(2)).InnerText;
+                }
+                catch
+                {
+                    c.Text = "";
+                }
+            }
+            return doc;
+        }
+
+        /// <summary>
+        /// Writes a changed box into its element (created when missing), sets Datum to today,
+        /// saves the file in the user path and marks it to be encoded back onto the stick when the
+        /// main form closes.
+        /// </summary>
+        internal static void Speichern(XmlDocument doc, string datei, TextBox tb, Label lDatum)
+        {
+            try
+            {
+                XmlNode erster = doc.DocumentElement;
+                string tag = tb.Name.Substring(2);
+                XmlNode knoten = erster.SelectSingleNode(tag);
+                // Leaving a box without a change writes nothing.
+                if ((knoten == null ? "" : knoten.InnerText) == tb.Text)
+                    return;
+                if (knoten == null)
+                    knoten = erster.AppendChild(doc.CreateElement(tag));
+                knoten.InnerText = tb.Text;
+                XmlNode datum = erster.SelectSingleNode("Datum");
+                if (datum == null)
+                    datum = erster.AppendChild(doc.CreateElement("Datum"));
+                // As in Organspende, Datum gets the current culture's short date.
+                datum.InnerText = lDatum.Text = DateTime.Now.Date.ToString("d");
+                doc.Save(CheckData.GetUserPath() + datei);
+                try
+                {
+                    PRAXISstick.htAendern.Add(datei, null);
+                }
+                catch { }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The group box starts disabled, so only a correct password allows editing. A wrong one
+        /// disables it again and waits as Organspende does: 1 s, 2 s, 4 s, ...
+        /// </summary>
+        internal static void Freigeben(bool okay, GroupBox gruppe, TextBox tbPasswort, ErrorProvider fehler)
+        {
+            gruppe.Enabled = okay;
+            if (okay)
+            {
+                fehler.SetError(tbPasswort, "");
                 tbPasswort.Text = "";
                 PRAXISstick.versuche = 0;
             }
             else
             {
-                errorProvider1.SetError(tbPasswort, "Nesprávne heslo bolo zadané");
-                // The same growing wait as in Organspende: 1 s, 2 s, 4 s, ...
+                fehler.SetError(tbPasswort, "Nesprávne heslo bolo zadané");
                 Thread.Sleep(1000 * (1 << PRAXISstick.versuche++));
                 tbPasswort.Focus();
             }

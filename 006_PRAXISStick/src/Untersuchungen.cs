@@ -1,10 +1,8 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -209,46 +207,7 @@ namespace PRAXIS_Stick
                 return;
             }
 
-            string kopie = CheckData.GetUserPath() + "UNTERSUCHUNGEN\\" + datei;
-            try
-            {
-                // DateiDekodierenEx does nothing, and gives no CRC, while the plain copy exists, so a
-                // copy left from an earlier showing is deleted first. One still held open by the
-                // viewer was checked when it was decoded and is handed to the viewer again.
-                if (File.Exists(kopie))
-                {
-                    try { File.Delete(kopie); }
-                    catch { Process.Start(kopie); return; }
-                }
-
-                UInt16 crpz = 0;
-                CheckData.DateiDekodierenEx(datei, "UNTERSUCHUNGEN\\", byte_pruef, out crpz);
-
-                //Prüfung der CRCs
-                if (crc != crpz)
-                {
-                    MessageBox.Show("CRC chyba", "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    File.Delete(kopie);
-                    return;
-                }
-
-                if (Path.GetExtension(datei).ToUpper() == ".TXT")
-                {
-                    // Textdateien legt die Arztseite in UTF-8 ab
-                    tbUntersuchung.Text = File.ReadAllText(kopie, Encoding.UTF8);
-                    File.Delete(kopie);
-                }
-                else
-                {
-                    // die Kopie wird beim Beenden gelöscht
-                    try { PRAXISstick.htLoeschen.Add("UNTERSUCHUNGEN\\" + datei, null); } catch { }
-                    Process.Start(kopie);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
+            tbUntersuchung.Text = Befunde.Zeigen(datei, "UNTERSUCHUNGEN\\", byte_pruef, crc);
         }
 
         private void dgvUntersuchungen_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

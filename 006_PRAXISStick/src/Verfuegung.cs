@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -10,7 +9,6 @@ namespace PRAXIS_Stick
     {
         const string xmlFile = "Verfuegung.xml";
         XmlDocument verfuegung;
-        XmlNode erster;
         /// <summary>
         /// Compared with CheckData.card_id when a password is entered.
         /// </summary>
@@ -38,34 +36,7 @@ namespace PRAXIS_Stick
         {
             try
             {
-                verfuegung = new XmlDocument();
-                verfuegung.XmlResolver = null;
-                // The caller has decoded the file into the user path.
-                verfuegung.Load(CheckData.GetUserPath() + xmlFile);
-                erster = verfuegung.DocumentElement;
-                try
-                {
-                    lDatum.Text = erster.SelectSingleNode("Datum").InnerText;
-                }
-                catch
-                {
-                    lDatum.Text = "";
-                }
-                // Each text box is named "tb" + its element; a missing element leaves that box
-                // empty.
-                foreach (Control c in gbVerfuegung.Controls)
-                {
-                    if (!(c is TextBox))
-                        continue;
-                    try
-                    {
-                        c.Text = erster.SelectSingleNode(c.Name.Substring(2)).InnerText;
-                    }
-                    catch
-                    {
-                        c.Text = "";
-                    }
-                }
+                verfuegung = Notfall.Lesen(xmlFile, gbVerfuegung, lDatum);
             }
             catch (Exception ex)
             {
@@ -75,34 +46,7 @@ namespace PRAXIS_Stick
 
         private void tbTexte_Validated(object sender, EventArgs e)
         {
-            TextBox tb = (TextBox)sender;
-            try
-            {
-                string tag = tb.Name.Substring(2);
-                XmlNode knoten = erster.SelectSingleNode(tag);
-                // Leaving a box without a change writes nothing.
-                if ((knoten == null ? "" : knoten.InnerText) == tb.Text)
-                    return;
-                if (knoten == null)
-                    knoten = erster.AppendChild(verfuegung.CreateElement(tag));
-                knoten.InnerText = tb.Text;
-                XmlNode datum = erster.SelectSingleNode("Datum");
-                if (datum == null)
-                    datum = erster.AppendChild(verfuegung.CreateElement("Datum"));
-                // As in Organspende, Datum gets the current culture's short date.
-                datum.InnerText = lDatum.Text = DateTime.Now.Date.ToString("d");
-                verfuegung.Save(CheckData.GetUserPath() + xmlFile);
-                try
-                {
-                    // The file is encoded back onto the stick when the main form closes.
-                    PRAXISstick.htAendern.Add(xmlFile, null);
-                }
-                catch { }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
+            Notfall.Speichern(verfuegung, xmlFile, (TextBox)sender, lDatum);
         }
 
         private void tbPasswort_Validated(object sender, EventArgs e)
@@ -112,26 +56,11 @@ namespace PRAXIS_Stick
             // CheckData.card_id.
             if (cid != CheckData.card_id) return;
             CheckData.DateiDekodieren("PW.xml");
-            bool enabled = tbPasswort.Text == CheckData.GetPW();
+            bool okay = tbPasswort.Text == CheckData.GetPW();
             // The decoded PW.xml is deleted right after the comparison, whether or not the
             // password matched.
             File.Delete(CheckData.GetUserPath() + "PW.xml");
-            // The group box starts disabled, so only a correct password allows editing. A wrong
-            // one disables it again.
-            gbVerfuegung.Enabled = enabled;
-            if (enabled)
-            {
-                errorProvider1.SetError(tbPasswort, "");
-                tbPasswort.Text = "";
-                PRAXISstick.versuche = 0;
-            }
-            else
-            {
-                errorProvider1.SetError(tbPasswort, "Nesprávne heslo bolo zadané");
-                // The same growing wait as in Organspende: 1 s, 2 s, 4 s, ...
-                Thread.Sleep(1000 * (1 << PRAXISstick.versuche++));
-                tbPasswort.Focus();
-            }
+            Notfall.Freigeben(okay, gbVerfuegung, tbPasswort, errorProvider1);
         }
 
         private void bHilfe_Click(object sender, EventArgs e)
