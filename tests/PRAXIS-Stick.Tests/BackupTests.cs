@@ -14,10 +14,7 @@ public class BackupTests
         Oberflaeche.Ausfuehren(() =>
         {
             Stick s = Stick.Standard();
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
-            Oberflaeche.Feld<TextBox>(f, "tbPasswort").Text = "tajne";
-            Oberflaeche.Klick(f, "tbPasswort_Validated");
+            PRAXISstick f = Stick.Hauptfenster("tajne");
             Oberflaeche.Antworten.Enqueue(DialogResult.OK);   // "Nie sú k dispozícii záložné kópie"
             Oberflaeche.Dialog<Backup>(() =>
                 Oberflaeche.Dialog<Kennung>(() => Oberflaeche.Klick(f, "bBackup_Click"), k =>

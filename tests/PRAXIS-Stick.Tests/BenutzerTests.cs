@@ -11,10 +11,7 @@ public class BenutzerTests
         Oberflaeche.Ausfuehren(() =>
         {
             Stick s = Stick.Standard();
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
-            Oberflaeche.Feld<TextBox>(f, "tbPasswort").Text = "tajne";
-            Oberflaeche.Klick(f, "tbPasswort_Validated");
+            PRAXISstick f = Stick.Hauptfenster("tajne");
             Oberflaeche.Dialog<Benutzer>(() => Oberflaeche.Klick(f, "bBenutzerrechte_Click"), b =>
             {
                 DataGridView g = Oberflaeche.Feld<DataGridView>(b, "dgvBenutzer");

@@ -15,8 +15,7 @@ public class DialogeTests
         {
             Stick s = Stick.Standard();
             s.Datei("Version.xml", Xml("Version", felder));
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
+            PRAXISstick f = Stick.Hauptfenster(null);
             Oberflaeche.Dialog<Info>(() => Oberflaeche.Klick(f, "bInfo_Click"), d =>
             {
                 foreach (string feld in felder)
@@ -63,8 +62,7 @@ public class DialogeTests
             Assert.True(CheckData.DateiKodierenEx("nalez.txt", "BEFUNDE\\", 40, out crc));
             s.Datei("Befunde.xml", "<Befunde><Befund><Datum>03.04.2025</Datum><BefundDatei>nalez.txt</BefundDatei><ArztCode>A1</ArztCode>"
                 + "<Byte>40</Byte><CRC>" + crc + "</CRC></Befund></Befunde>");
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
+            PRAXISstick f = Stick.Hauptfenster(null);
             Oberflaeche.Dialog<Befunde>(() => Oberflaeche.Klick(f, "bBefund_Click"), d =>
             {
                 DataGridView dgv = Oberflaeche.Feld<DataGridView>(d, "dgvBefunde");
@@ -86,8 +84,7 @@ public class DialogeTests
             Stick s = Stick.Standard();
             s.Datei("Untersuchungen.xml", "<Untersuchungen><Untersuchung><Datum>03.04.2025</Datum><Bezeichnung>EKG</Bezeichnung>"
                 + "<ArztCode>Z2</ArztCode></Untersuchung></Untersuchungen>");
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
+            PRAXISstick f = Stick.Hauptfenster(null);
             Oberflaeche.Dialog<Untersuchungen>(() => Oberflaeche.Klick(f, "bUntersuchung_Click"), d =>
             {
                 DataGridView dgv = Oberflaeche.Feld<DataGridView>(d, "dgvUntersuchungen");
@@ -109,8 +106,7 @@ public class DialogeTests
                 + "<UWan>Kardiológia</UWan><Auftrag>EKG</Auftrag><Auftragsleistungen>ECHO</Auftragsleistungen><Kurativ>1</Kurativ>"
                 + "<Praeventiv>0</Praeventiv><Unfall>1</Unfall><MitWeiterbehandlung>1</MitWeiterbehandlung><Geschlecht>W</Geschlecht>"
                 + "<ArztCode>A1</ArztCode><AbrechnenderArzt>Z2</AbrechnenderArzt></Ueberweisung></UW>");
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
+            PRAXISstick f = Stick.Hauptfenster(null);
             Oberflaeche.Dialog<UWen>(() => Oberflaeche.Klick(f, "bUeberweisung_Click"), l =>
             {
                 DataGridView dgv = Oberflaeche.Feld<DataGridView>(l, "dgvUeberweisungen");
@@ -138,8 +134,7 @@ public class DialogeTests
             Stick s = Stick.Standard();
             s.Datei("Zahnstatus.xml", "<Zahnstatus><Status><Datum>01.06.2025</Datum></Status>"
                 + Xml("Status", felder, "<Datum>05.03.2025</Datum><ArztCode>Z2</ArztCode>") + "</Zahnstatus>");
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
+            PRAXISstick f = Stick.Hauptfenster(null);
             Oberflaeche.Dialog<Zahnstatus>(() => Oberflaeche.Klick(f, "bZahnstatus_Click"), l =>
             {
                 DataGridView dgv = Oberflaeche.Feld<DataGridView>(l, "dgvStatus");
@@ -165,8 +160,7 @@ public class DialogeTests
         {
             Stick s = Stick.Standard();
             s.Datei(wurzel + ".xml", Xml(wurzel, felder, "<Datum>01.02.2025</Datum>"));
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
+            PRAXISstick f = Stick.Hauptfenster(null);
             Oberflaeche.Dialog<T>(() => Oberflaeche.Klick(f, handler), d =>
             {
                 foreach (string feld in felder)

@@ -12,10 +12,7 @@ public class EinstellungenTests
             Stick s = Stick.Standard();
             s.Datei("Einstellungen.xml", "<Einstellungen><Notfall>1</Notfall><Organspendeausweis>1</Organspendeausweis>"
                 + "<Patientenverfuegung>1</Patientenverfuegung><Testament>0</Testament></Einstellungen>");
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
-            Oberflaeche.Feld<TextBox>(f, "tbPasswort").Text = "tajne";
-            Oberflaeche.Klick(f, "tbPasswort_Validated");
+            PRAXISstick f = Stick.Hauptfenster("tajne");
             Oberflaeche.Dialog<Einstellungen>(() => Oberflaeche.Klick(f, "bEinstellungen_Click"), d =>
             {
                 Oberflaeche.Feld<CheckBox>(d, "cbNotfall").Checked = false;

@@ -5,20 +5,6 @@ using Xunit;
 
 public class HauptfensterTests
 {
-    static PRAXISstick Oeffnen(string passwort)
-    {
-        PRAXISstick f = new PRAXISstick();
-        f.Show();
-        if (passwort != null) Passwort(f, passwort);
-        return f;
-    }
-
-    static void Passwort(PRAXISstick f, string passwort)
-    {
-        Oberflaeche.Feld<TextBox>(f, "tbPasswort").Text = passwort;
-        Oberflaeche.Klick(f, "tbPasswort_Validated");
-    }
-
     static void Aendern(PRAXISstick f, string feld, string wert)
     {
         Oberflaeche.Feld<TextBox>(f, "tb" + feld).Text = wert;
@@ -33,18 +19,18 @@ public class HauptfensterTests
             Stick s = Stick.Standard();
             s.Datei("Einstellungen.xml", "<Einstellungen><Notfall>1</Notfall><Organspendeausweis>1</Organspendeausweis>"
                 + "<Patientenverfuegung>1</Patientenverfuegung><Testament>0</Testament></Einstellungen>");
-            PRAXISstick f = Oeffnen(null);
+            PRAXISstick f = Stick.Hauptfenster(null);
             Assert.Equal("Nováková", Oberflaeche.Feld<Label>(f, "lbName").Text);
             Assert.Equal("0903123456", Oberflaeche.Feld<TextBox>(f, "tbTelefon").Text);
             Assert.Equal("SK", Oberflaeche.Feld<Label>(f, "lbLand").Text);
             Assert.True(Oberflaeche.Feld<Button>(f, "bNotfall").Enabled);
             Assert.False(Oberflaeche.Feld<Button>(f, "bTestament").Enabled);
 
-            Passwort(f, "nespravne");
+            Stick.Passwort(f, "nespravne");
             Assert.False(Oberflaeche.Feld<GroupBox>(f, "gbArztDaten").Enabled);
             Assert.Equal("", Oberflaeche.Feld<Label>(f, "lbKasse").Text);
 
-            Passwort(f, "tajne");
+            Stick.Passwort(f, "tajne");
             Assert.True(Oberflaeche.Feld<GroupBox>(f, "gbArztDaten").Enabled);
             Assert.True(Oberflaeche.Feld<Button>(f, "bEinstellungen").Enabled);
             Assert.Equal("Všeobecná zdravotná poisťovňa", Oberflaeche.Feld<Label>(f, "lbKasse").Text);
@@ -60,7 +46,7 @@ public class HauptfensterTests
         Oberflaeche.Ausfuehren(() =>
         {
             Stick s = Stick.Standard();
-            PRAXISstick f = Oeffnen("tajne");
+            PRAXISstick f = Stick.Hauptfenster("tajne");
             Aendern(f, "Strasse", "Dlhá 7");
             Aendern(f, "Telefon", "0911222333");
             f.Close();
@@ -71,7 +57,7 @@ public class HauptfensterTests
 
             // Another stick's CID at close: the edit is discarded, this stick keeps its data.
             string cid = File.ReadAllText(s.Pfad + "CID");
-            f = Oeffnen("tajne");
+            f = Stick.Hauptfenster("tajne");
             Aendern(f, "Ort", "Košice");
             File.WriteAllText(s.Pfad + "CID", Stick.NeueCID());
             f.Close();
@@ -88,7 +74,7 @@ public class HauptfensterTests
         Oberflaeche.Ausfuehren(() =>
         {
             Stick s = Stick.Standard();
-            PRAXISstick f = Oeffnen("tajne");
+            PRAXISstick f = Stick.Hauptfenster("tajne");
             Oberflaeche.Dialog<PW>(() => Oberflaeche.Klick(f, "bPasswort_Click"), d =>
             {
                 Oberflaeche.Feld<TextBox>(d, "tbAlt").Text = "tajne";
@@ -96,9 +82,9 @@ public class HauptfensterTests
                 Oberflaeche.Feld<TextBox>(d, "tbNeu2").Text = "nove1234";
                 Oberflaeche.Klick(d, "bOK_Click");
             });
-            Passwort(f, "tajne");
+            Stick.Passwort(f, "tajne");
             Assert.False(Oberflaeche.Feld<GroupBox>(f, "gbArztDaten").Enabled);
-            Passwort(f, "nove1234");
+            Stick.Passwort(f, "nove1234");
             Assert.True(Oberflaeche.Feld<GroupBox>(f, "gbArztDaten").Enabled);
             f.Close();
         });

@@ -14,7 +14,7 @@ public class ListenTests
         Oberflaeche.Ausfuehren(() =>
         {
             Stick s = Stick.Standard();
-            PRAXISstick f = Entsperrt();
+            PRAXISstick f = Stick.Hauptfenster("tajne");
             Liste<Allergien>(s, f, "bAllergie_Click", "Allergien.xml", "Allergie", "Bezeichnung", "Allergie");
             Liste<AUen>(s, f, "bAU_Click", "AU.xml", "Arbeitsunfaehigkeit", "Diagnose", "Diagnose");
             Liste<Diagnosen>(s, f, "bDiagnose_Click", "Diagnosen.xml", "Diagnose", "Bezeichnung", "Diagnose");
@@ -47,7 +47,7 @@ public class ListenTests
             Assert.True(CheckData.DateiKodierenEx("hrudnik.png", "BILDER\\", 100, out crc));
             s.Datei("RoeBilder.xml", "<RoeBilder>" + Satz("RoeBild", "01.02.2024", "A1", "<Organ>hrudník</Organ><RoeBildDatei>hrudnik.png</RoeBildDatei>"
                 + "<Byte>100</Byte><CRC>" + crc + "</CRC><Befund>bez nálezu</Befund>") + Satz("RoeBild", "03.04.2025", "Z2", "<Organ>zuby</Organ>") + "</RoeBilder>");
-            PRAXISstick f = Entsperrt();
+            PRAXISstick f = Stick.Hauptfenster("tajne");
             // The older entry is the second row (newest first) but the first in the file.
             Oberflaeche.Dialog<Rpe>(() => Oberflaeche.Klick(f, "bRezept_Click"), d =>
             {
@@ -71,16 +71,6 @@ public class ListenTests
             f.Close();
             Assert.False(File.Exists(s.Anwender + "BILDER/hrudnik.png"));
         });
-    }
-
-    /// <summary>The main window of the demo stick, unlocked with its password.</summary>
-    internal static PRAXISstick Entsperrt()
-    {
-        PRAXISstick f = new PRAXISstick();
-        f.Show();
-        Oberflaeche.Feld<TextBox>(f, "tbPasswort").Text = "tajne";
-        Oberflaeche.Klick(f, "tbPasswort_Validated");
-        return f;
     }
 
     static string Satz(string satz, string datum, string arzt, string inhalt)

@@ -75,7 +75,7 @@ public class MesswerteTests
     static void Messwerte(Stick s, string werte, Action<Messwerte, DataGridView> aktion)
     {
         s.Datei("Messwerte.xml", "<Messwerte><Messwert><Datum>01.02.2025</Datum><ArztCode>A1</ArztCode><Id>m1</Id>" + werte + "</Messwert></Messwerte>");
-        PRAXISstick f = ListenTests.Entsperrt();
+        PRAXISstick f = Stick.Hauptfenster("tajne");
         Oberflaeche.Dialog<Messwerte>(() => Oberflaeche.Klick(f, "bMesswerte_Click"), d =>
         {
             d.Activate();

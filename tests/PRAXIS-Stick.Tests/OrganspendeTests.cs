@@ -12,8 +12,7 @@ public class OrganspendeTests
         {
             Stick s = Stick.Standard();
             s.Datei("Organspende.xml", "<Organspende><Datum>01.02.2025</Datum><Alles>1</Alles><Nichts>0</Nichts><Bestaetigt>1</Bestaetigt></Organspende>");
-            PRAXISstick f = new PRAXISstick();
-            f.Show();
+            PRAXISstick f = Stick.Hauptfenster(null);
             Oberflaeche.Dialog<Organspende>(() => Oberflaeche.Klick(f, "bOrganspendeausweis_Click"), d =>
             {
                 Oberflaeche.Feld<TextBox>(d, "tbPasswort").Text = "tajne";

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using PRAXIS_Stick;
 using Xunit;
 
@@ -61,6 +62,22 @@ class Stick
             rechte += "<" + b + ">R</" + b + ">";
         return "<Arzt><ArztCode>" + code + "</ArztCode><PatId>P" + code + "</PatId><Titel></Titel><Zusatz>MUDr.</Zusatz><Name>" + name
             + "</Name><Vorname>" + vorname + "</Vorname><Fach>" + fach + "</Fach>" + rechte + "</Arzt>";
+    }
+
+    /// <summary>Opens the main window (Load decodes Patient.xml); with a password, enters it.</summary>
+    public static PRAXISstick Hauptfenster(string passwort)
+    {
+        PRAXISstick f = new PRAXISstick();
+        f.Show();
+        if (passwort != null) Passwort(f, passwort);
+        return f;
+    }
+
+    /// <summary>Types the password into the main window and leaves the box, as the user does.</summary>
+    public static void Passwort(PRAXISstick f, string passwort)
+    {
+        Oberflaeche.Feld<TextBox>(f, "tbPasswort").Text = passwort;
+        Oberflaeche.Klick(f, "tbPasswort_Validated");
     }
 
     /// <summary>Writes a plain file into the user path and encodes it onto the stick.</summary>
