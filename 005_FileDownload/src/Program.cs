@@ -53,6 +53,7 @@ namespace FileDownload
             {
                 if ((strUrl == "") || (strFile == ""))
                 {
+                    if (strFile != "") File.WriteAllText(strResFileName, outputHeader + "-1");
                     return;
                 }
                 // Bestehende Datei löschen

@@ -50,7 +50,7 @@ namespace QR
                 // file at all.
                 if (File.Exists(OUTPUT))
                     File.Delete(OUTPUT);
-                // Caps on the joined text length, taken as the QR byte-mode capacity for the
+                // Caps on the joined text's UTF-8 length, taken as the QR byte-mode capacity for the
                 // chosen level; text longer than this is cut, not rejected, so the code still
                 // fits.
                 ushort all = 2953; //0x0B89 2953
@@ -94,6 +94,8 @@ namespace QR
                 }
                 if (text.Length > all)
                     text = text.Substring(0, all);
+                while (System.Text.Encoding.UTF8.GetByteCount(text) > all)
+                    text = text.Substring(0, text.Length - 1);
                 QRCodeGenerator qrGenerator = new QRCodeGenerator();
                 QRCodeData qrCodeData = qrGenerator.CreateQrCode(text, ecclevel, true, false);
                 QRCode qrCode = new QRCode(qrCodeData);

@@ -18,6 +18,11 @@ namespace Dateiwerkzeuge.Tests
             // Without -o the GIF lies beside the input, with the input's name.
             Werkzeug.Starte("DataMatrix.exe", ordner, "-i" + text);
             Assert.Equal("Rezept 4711 Müller", Werkzeug.Lies(Path.Combine(ordner, "text.gif")));
+
+            // Also when the input is a bare file name in the working folder.
+            File.Delete(Path.Combine(ordner, "text.gif"));
+            Werkzeug.Starte("DataMatrix.exe", ordner, "-itext.txt");
+            Assert.Equal("Rezept 4711 Müller", Werkzeug.Lies(Path.Combine(ordner, "text.gif")));
         }
     }
 }

@@ -37,6 +37,13 @@ namespace Dateiwerkzeuge.Tests
 
             Werkzeug.Starte("QR.exe", ordner, "-i" + ini);
             Assert.Equal(text.Substring(0, 1663), Werkzeug.LiesQR(Path.Combine(ordner, "qr.gif")));
+
+            // "ü" takes two bytes in UTF-8: level L's 2953 bytes hold 369 times "Müller " and an "M".
+            text = string.Concat(Enumerable.Repeat("Müller ", 430));
+            ini = Einstellungen(ordner, "Level=L\r\nAnzahl=1\r\nText1=" + text + "\r\n");
+
+            Werkzeug.Starte("QR.exe", ordner, "-i" + ini);
+            Assert.Equal(text.Substring(0, 369 * 7 + 1), Werkzeug.LiesQR(Path.Combine(ordner, "qr.gif")));
         }
     }
 }

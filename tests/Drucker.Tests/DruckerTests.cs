@@ -71,6 +71,17 @@ namespace Drucker.Tests
         }
 
         [Fact]
+        public void AbsatzAmDateiendeNurMitLeerzeilen()
+        {
+            File.WriteAllText(ordner + "Drucker.ini", "[Drucker]\nStandard=Laser\n\n[Etiketten]\n\n");
+            Drucker("-p" + ordner);
+
+            Assert.Equal("2", Lesen("Etiketten", "Anzahl"));
+            Assert.Equal("Second Roll (DUO/Twin Only)", Lesen("Etiketten", "Bezeichnung2"));
+            Assert.Equal("Laser", Lesen("Drucker", "Standard"));
+        }
+
+        [Fact]
         public void StandardSetzen()
         {
             Starten("lpoptions", "-d Etiketten");

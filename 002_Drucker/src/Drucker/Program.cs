@@ -37,11 +37,11 @@ namespace Drucker
 
                 for (int i = 0; i < args.Length; i++)
                 {
-                    if (args[i].Length < 1) continue;
+                    if (args[i].Length < 2) continue;
                     if (args[i][0] != '-') continue;
                     // Only the first two characters select the option and the rest is its value,
-                    // so "-pC:\Ablage\" yields the path "C:\Ablage\". A lone "-" reaches
-                    // Substring(0, 2) with too few characters.
+                    // so "-pC:\Ablage\" yields the path "C:\Ablage\". A lone "-" is skipped
+                    // above.
                     switch (args[i].Substring(0, 2))
                     {
                         case "-p":
@@ -54,16 +54,14 @@ namespace Drucker
                     }
                 }
 
-                // After this message execution still continues with an empty path, which later
-                // resolves to "Drucker.ini" in the working directory.
+                // After this message nothing is recorded or set.
                 if (drucker == "")
                     MessageBox.Show(hilfetext, "Parameterfehler", 
                                     MessageBoxButtons.OK, 
                                     MessageBoxIcon.Error, 
                                     MessageBoxDefaultButton.Button1, 
                                     MessageBoxOptions.DefaultDesktopOnly);
-
-                if (standard)
+                else if (standard)
                     StandardDrucker(drucker);
                 else
                     Drucker(drucker);
@@ -92,12 +90,12 @@ namespace Drucker
                 try
                 {
                     if ((anzahlGesamtS = INIFormat.ProfileString.readProfileString(drucker, "Drucker", "Anzahl")) != "")
-                        anzahlGesamt = int.Parse(anzahlGesamtS);
+                        int.TryParse(anzahlGesamtS, out anzahlGesamt);
                 }
                 catch
                 {
-                    // A non-numeric "Anzahl" in an existing file makes the whole recording step
-                    // stop without writing anything.
+                    // An existing file that cannot be read makes the whole recording step stop
+                    // without writing anything.
                     return;
                 }
             }
@@ -161,7 +159,12 @@ namespace Drucker
             }
 
             // An empty name is passed on as well when the key is missing.
-            SetDefaultPrinter(name);
+            if (!SetDefaultPrinter(name))
+                MessageBox.Show("Der Drucker \"" + name + "\" kann nicht als Standarddrucker gesetzt werden.", "Standarddrucker",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Error,
+                                MessageBoxDefaultButton.Button1,
+                                MessageBoxOptions.DefaultDesktopOnly);
         }
     }
 }

@@ -127,9 +127,9 @@ namespace INIFormat
 					{
 						if (alleZeilen[i].Trim().Length == 0)
 							continue;
-						// Unlike reading, this match is case-sensitive and may occur anywhere in
-						// the line, so "Schacht1=" also matches a line "XSchacht1=...".
-						if (alleZeilen[i].IndexOf(element + "=", StringComparison.CurrentCulture) >= 0)
+						// Unlike reading, this match is case-sensitive; it must start the line, so
+						// "Schacht1=" does not match a line "XSchacht1=...".
+						if (alleZeilen[i].IndexOf(element + "=", StringComparison.CurrentCulture) == 0)
 						{
 							alleZeilen[i] = element + "=" + wert;
 							break;
@@ -148,6 +148,14 @@ namespace INIFormat
 
 							break;
 						}
+					}
+					// A header followed by nothing or only by blank lines gets the key here.
+					if (i >= alleZeilen.Length)
+					{
+						Array.Resize(ref alleZeilen, alleZeilen.Length + 1);
+						for (int j = alleZeilen.Length - 1; j > hier; j--)
+							alleZeilen[j] = alleZeilen[j - 1];
+						alleZeilen[hier] = element + "=" + wert;
 					}
 				}
 
@@ -244,7 +252,7 @@ namespace INIFormat
 				if (!File.Exists(datei))
 				{
 				    string pfad = Path.GetDirectoryName(datei);
-					if (!Directory.Exists(pfad))
+					if (pfad != "" && !Directory.Exists(pfad))
 						Directory.CreateDirectory(pfad);
 					FileStream fs = File.Create(datei);
 					fs.Close();
@@ -254,7 +262,7 @@ namespace INIFormat
 					doc = new System.Xml.XmlDocument();
 				    try
 				    {
-					    doc.LoadXml(datei);
+					    doc.LoadXml("<root/>");
 				    }
 				    catch 
 				    {
@@ -270,13 +278,22 @@ namespace INIFormat
 				doc = new System.Xml.XmlDocument();
 				try
 				{
-					doc.LoadXml(datei);
+					doc.Load(datei);
 				}
 				catch
 				{
 					return;
 				}
 				absatzZeiger = doc.DocumentElement;
+
+				System.Xml.XmlNode abfrage = absatzZeiger.SelectSingleNode(absatz);
+				if (abfrage == null)
+					abfrage = absatzZeiger.AppendChild(doc.CreateElement(absatz));
+				System.Xml.XmlNode knoten = abfrage.SelectSingleNode(element);
+				if (knoten == null)
+					knoten = abfrage.AppendChild(doc.CreateElement(element));
+				knoten.InnerText = wert;
+				doc.Save(datei);
 			}
 			catch (Exception ex)
 			{

@@ -140,7 +140,7 @@ namespace EDF_BEF
 				
 				File.WriteAllBytes(outputfile,recordData1);
 			}
-			catch {}
+			catch {Environment.ExitCode = 1;}
 		}
 	}
 }

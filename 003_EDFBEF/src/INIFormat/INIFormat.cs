@@ -148,7 +148,7 @@ namespace INIFormat
 					if (Zeilen[loop].Trim().Length != 0)
 					{
 						// replace value
-						if (Zeilen[loop].IndexOf(element + "=", System.StringComparison.CurrentCulture) >= 0)
+						if (Zeilen[loop].IndexOf(element + "=", System.StringComparison.CurrentCulture) == 0)
 						{
 							Zeilen[loop] = element + "=" + wert;
 							break;
@@ -281,7 +281,7 @@ namespace INIFormat
 				{
 					// Create missing directory
 					string dir = Path.GetDirectoryName(datei);
-					if (!Directory.Exists(dir))
+					if (dir != "" && !Directory.Exists(dir))
 						Directory.CreateDirectory(dir);
 					
 					FileStream fs = File.Create(datei);
@@ -292,7 +292,7 @@ namespace INIFormat
 					doc = new XmlDocument();
 					try
 					{
-						doc.LoadXml(datei);
+						doc.LoadXml("<root/>");
 					}
 					catch {return;}
 					XmlDeclaration xmldecl = doc.CreateXmlDeclaration("1.0", ec.HeaderName, null);

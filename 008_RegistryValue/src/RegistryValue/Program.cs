@@ -166,8 +166,9 @@ namespace RegistryValue
                         break;
                 }
             }
-            catch
+            catch (Exception exc)
             {
+                MessageBox.Show(exc.Message, "Ungültiger AusgabePfad -p" + sOutFilePath, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -179,9 +180,10 @@ namespace RegistryValue
             try
             {
                 // The cast expects a string value; a value of another kind makes it throw, and the
-                // catch then returns defVal. A missing value returns defVal directly.
+                // catch then returns defVal. A missing value returns defVal directly; a missing
+                // key gives null, which is replaced by defVal.
                 string sValue = (string)Registry.GetValue(rootKey + "\\" + keyName, valueName, defVal);
-                return sValue;
+                return sValue ?? defVal;
             }
             catch { }
 
