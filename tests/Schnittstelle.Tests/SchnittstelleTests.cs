@@ -40,19 +40,20 @@ namespace Schnittstelle.Tests
             Process.Start("rm", "-rf " + ordner).WaitForExit();
         }
 
-        // CID; Aerzte.xml: the calling doctor (PatId, rights on Diagnosen) and another one; Patient.xml;
-        // diagnosen.xml with a record of each doctor; an empty befunde.xml
+        // CID; Aerzte.xml: the calling doctor (PatId, rights on Diagnosen, Befunde, RoeBilder, Notfall) and another one; Patient.xml;
+        // diagnosen.xml with a record of each doctor; an empty befunde.xml and roebilder.xml
         void Anlegen(string rechte)
         {
             Random r = new Random(255);
             const string zeichen = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789";
             File.WriteAllText(ordner + "stick/CID", new string(Enumerable.Range(0, 253).Select(i => zeichen[r.Next(zeichen.Length)]).ToArray()) + "SK");
             Schreiben("Aerzte.xml", "<Aerzte><Arzt><ArztCode>" + Code + "</ArztCode><PatId>" + PatId + "</PatId><Diagnosen>" + rechte +
-                "</Diagnosen><Befunde>RWAD</Befunde></Arzt><Arzt><ArztCode>MUDrKral</ArztCode><PatId>P-2002</PatId><Diagnosen>RWAD</Diagnosen></Arzt></Aerzte>");
+                "</Diagnosen><Befunde>RWAD</Befunde><RoeBilder>RWAD</RoeBilder><Notfall>RW</Notfall></Arzt><Arzt><ArztCode>MUDrKral</ArztCode><PatId>P-2002</PatId><Diagnosen>RWAD</Diagnosen></Arzt></Aerzte>");
             Schreiben("Patient.xml", "<Patient><Id>4711</Id><Name>Horváth</Name></Patient>");
             Schreiben("diagnosen.xml", "<Diagnosen><Diagnose><ArztCode>" + Code + "</ArztCode><Bezeichnung>Angína</Bezeichnung><Id>TanNovak</Id></Diagnose>" +
                 "<Diagnose><ArztCode>MUDrKral</ArztCode><Bezeichnung>Astma</Bezeichnung><Id>TanKral</Id></Diagnose></Diagnosen>");
             Schreiben("befunde.xml", "<Befunde />");
+            Schreiben("roebilder.xml", "<RoeBilder />");
         }
 
         void Pfade()
@@ -93,9 +94,23 @@ namespace Schnittstelle.Tests
             File.WriteAllText(ordner + "task.ini", "[Task]\nUSB_LW=E\nDatei=" + datei + "\nAufgabe=" + aufgabe + "\nTAN=" + tan +
                 "\nPfad=" + ordner + "anwender/\nZugriff=" + Path.GetFileNameWithoutExtension(datei) + "\n\n[Patient]\nId=" + PatId +
                 "\n\n[WerteTags]\nTag=" + tag + "\nTags=" + string.Join("|", tags) + "\nTexte=" + nullen +
-                "\nBefunde=" + string.Join("|", tags.Select(t => t == "BefundDatei" ? "1" : "0")) + "\nBilder=" + nullen + "\nUntersuchungen=" + nullen +
+                "\nBefunde=" + string.Join("|", tags.Select(t => t == "BefundDatei" ? "1" : "0")) + "\nBilder=" + string.Join("|", tags.Select(t => t == "RoeBildDatei" ? "1" : "0")) + "\nUntersuchungen=" + nullen +
                 "\n\n[Werte]\n" + string.Join("\n", werte) + "\n");
             return ordner + "task.ini";
+        }
+
+        // XML task for patient PatId on drive E:, the rights area named as the file
+        string Xml(string datei, string tag, string aufgabe, string tan, params string[] werte)
+        {
+            string[] tags = werte.Select(w => w.Split('=')[0]).ToArray();
+            string nullen = string.Join("|", tags.Select(t => "0"));
+            File.WriteAllText(ordner + "task.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Schnittstelle><Task><USB_LW>E</USB_LW><Datei>" + datei +
+                "</Datei><Aufgabe>" + aufgabe + "</Aufgabe><TAN>" + tan + "</TAN><Pfad>" + ordner + "anwender/</Pfad><Zugriff>" +
+                Path.GetFileNameWithoutExtension(datei) + "</Zugriff></Task><Patient><Id>" + PatId + "</Id></Patient><WerteTags><Tag>" + tag +
+                "</Tag><Tags>" + string.Join("|", tags) + "</Tags><Texte>" + nullen + "</Texte><Befunde>" + nullen + "</Befunde><Bilder>" + nullen +
+                "</Bilder><Untersuchungen>" + nullen + "</Untersuchungen></WerteTags><Werte>" +
+                string.Concat(werte.Select(w => "<" + w.Split('=')[0] + ">" + w.Split('=')[1] + "</" + w.Split('=')[0] + ">")) + "</Werte></Schnittstelle>");
+            return ordner + "task.xml";
         }
 
         static string Ergebnis(string task, string element)
@@ -158,6 +173,14 @@ namespace Schnittstelle.Tests
             Assert.Equal("1", Ergebnis(task, "Fehler"));
             Assert.NotEqual("", Ergebnis(task, "Fehler1"));
             Assert.Equal(vorher, File.ReadAllBytes(ordner + "stick/diagnosen.xml"));
+            Assert.False(File.Exists(ordner + "anwender/diagnosen.xml"));
+
+            // another doctor's record is not this doctor's to delete; the decoded copy goes all the same
+            task = Ini("Diagnosen.xml", "Diagnose", "Loeschen", "TanKral");
+            Starten("-i -d" + task);
+            Assert.Equal("1", Ergebnis(task, "Fehler"));
+            Assert.Equal(vorher, File.ReadAllBytes(ordner + "stick/diagnosen.xml"));
+            Assert.False(File.Exists(ordner + "anwender/diagnosen.xml"));
 
             task = Ini("Diagnosen.xml", "Diagnose", "Aktualisieren", "TanNovak", "Bezeichnung=Bronchitída");
             Starten("-i -d" + task);
@@ -189,7 +212,29 @@ namespace Schnittstelle.Tests
         }
 
         [Fact]
-        public void BefundAlsAnhang()
+        public void IniFehlerImAblaufWerdenGemeldet()
+        {
+            Anlegen("RWAD");
+            byte[] vorher = File.ReadAllBytes(ordner + "stick/diagnosen.xml");
+            // the folder for the decoded copies can't be made: a file has its name
+            File.WriteAllText(ordner + "anwender", "");
+            string task = Ini("Diagnosen.xml", "Diagnose", "Aktualisieren", "TanNovak", "Bezeichnung=Bronchitída");
+            Starten("-i -d" + task);
+            Assert.Equal("1", Ergebnis(task, "Fehler"));
+            Assert.NotEqual("", Ergebnis(task, "Fehler1"));
+
+            // no record element named: the search in the decoded file fails
+            File.Delete(ordner + "anwender");
+            task = Ini("Diagnosen.xml", "", "Aktualisieren", "TanNovak", "Bezeichnung=Bronchitída");
+            Starten("-i -d" + task);
+            Assert.Equal("1", Ergebnis(task, "Fehler"));
+            Assert.NotEqual("", Ergebnis(task, "Fehler1"));
+            Assert.Equal(vorher, File.ReadAllBytes(ordner + "stick/diagnosen.xml"));
+            Assert.False(File.Exists(ordner + "anwender/diagnosen.xml"));
+        }
+
+        [Fact]
+        public void BefundUndBildAlsAnhang()
         {
             Anlegen("RWAD");
             byte[] inhalt = new byte[5000];
@@ -207,6 +252,18 @@ namespace Schnittstelle.Tests
             Assert.True(CheckData.DateiDekodierenEx("nalez.pdf", "BEFUNDE", ushort.Parse(befund["Byte"].InnerText), out crc));
             Assert.Equal(befund["CRC"].InnerText, crc.ToString());
             Assert.Equal(inhalt, File.ReadAllBytes(ordner + "klartext/BEFUNDE/nalez.pdf"));
+
+            File.WriteAllBytes(ordner + "rtg.png", inhalt);
+            task = Ini("RoeBilder.xml", "RoeBild", "Einfuegen", "", "RoeBildDatei=", "Organ=hrudník");
+            File.AppendAllText(task, "\n[Bilder]\nRoeBildDatei=" + ordner + "rtg.png\n");
+            Starten("-i -d" + task);
+
+            Assert.Equal("0", Ergebnis(task, "Fehler"));
+            XmlNode bild = Lesen("roebilder.xml")["RoeBild"];
+            Assert.Equal("rtg.png", bild["RoeBildDatei"].InnerText);
+            Assert.True(CheckData.DateiDekodierenEx("rtg.png", "BILDER", ushort.Parse(bild["Byte"].InnerText), out crc));
+            Assert.Equal(bild["CRC"].InnerText, crc.ToString());
+            Assert.Equal(inhalt, File.ReadAllBytes(ordner + "klartext/BILDER/rtg.png"));
         }
 
         [Fact]
@@ -224,6 +281,23 @@ namespace Schnittstelle.Tests
             XmlNode neu = Lesen("diagnosen.xml")["Diagnose"];
             Assert.Equal("Hypertenzia|I10|" + Code, string.Join("|", neu["Bezeichnung"].InnerText, neu["ICD"].InnerText, neu["ArztCode"]?.InnerText));
             Assert.NotEmpty(neu["Id"]?.InnerText ?? "");
+        }
+
+        [Fact]
+        public void XmlAktualisierenPerTanUndOhneHauptTag()
+        {
+            Anlegen("RWAD");
+            Schreiben("notfall.xml", "<Notfall><Blutgruppe>A</Blutgruppe><Allergie>Penicilín</Allergie></Notfall>");
+            byte[] vorher = File.ReadAllBytes(ordner + "stick/diagnosen.xml");
+            Starten("-x -d" + Xml("Diagnosen.xml", "Diagnose", "Aktualisieren", "TanKral", "Bezeichnung=Bronchitída"));
+            Assert.Equal(vorher, File.ReadAllBytes(ordner + "stick/diagnosen.xml"));
+            Assert.False(File.Exists(ordner + "anwender/diagnosen.xml"));
+
+            // Notfall.xml holds one record, the root itself: no main tag
+            Starten("-x -d" + Xml("Notfall.xml", "", "Aktualisieren", "-", "Blutgruppe=0"));
+            Assert.False(File.Exists(ordner + "task.xml"));
+            XmlNode notfall = Lesen("notfall.xml");
+            Assert.Equal("0|Penicilín", notfall["Blutgruppe"].InnerText + "|" + notfall["Allergie"].InnerText);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Hauptmenu
 		{
 		    uint c = Convert.ToUInt32( cde[ i ] );
 		    cs0 += c;
-		    cs1 += c * Convert.ToUInt32( passwd[ i % passwd.Length ] ) % 256;
+		    cs1 += c * Convert.ToUInt32( passwd[ (i - 1) % passwd.Length ] ) % 256;
 		}
 
 		char ckey = Convert.ToChar( cs0 % 94 + 33 );
@@ -124,13 +124,13 @@ namespace Hauptmenu
 		    ckey1 = Convert.ToChar( ((UInt16)c) % 94 + 33 );
 		}
 		crypt = ckey.ToString() + crypt + ckey1.ToString();
+		ergebnis = 1;
 	    }
 	    catch
 	    {
 		ergebnis = -1;
 	    }
 
-	    ergebnis = 1;
 	    return crypt;
 	}
 

@@ -222,14 +222,11 @@ namespace PRAXIS_Stick
                 zipper.Close();
                 zFile.Close();
 
-		File.Delete( GetUserPath() + dPfad + dDatei);
-		File.Move( GetUserPath() + dPfad + dDatei + ".ZIP",  
-		    GetUserPath() + dPfad + dDatei);
-
 		DateTime dt = DateTime.UtcNow;
 		char[] pw = GetCIDEnc( dt ).ToCharArray();
 		int len = pw.Length;
-		byte[] unenc = File.ReadAllBytes( GetUserPath() + dPfad + dDatei );
+		byte[] unenc = File.ReadAllBytes( GetUserPath() + dPfad + dDatei + ".ZIP" );
+		File.Delete( GetUserPath() + dPfad + dDatei + ".ZIP" );
 
 		int bytes_count = unenc.Length;
 		byte[] enc = new byte[ bytes_count ];

@@ -61,8 +61,8 @@ namespace PRAXIS_Stick
 	    if(	(	(768 != Screen.PrimaryScreen.WorkingArea.Height) || 
 			(1024 != Screen.PrimaryScreen.WorkingArea.Width) ))
 	    {
-		f.ClientSize = new Size( (int)(f.Width  * Konstanten.SKALA_BREITE),
-					 (int)(f.Height * Konstanten.SKALA_HOEHE) );
+		f.ClientSize = new Size( (int)(f.ClientSize.Width  * Konstanten.SKALA_BREITE),
+					 (int)(f.ClientSize.Height * Konstanten.SKALA_HOEHE) );
 		
 		ResizeChild( f.Controls, true);
 	    }
@@ -76,7 +76,7 @@ namespace PRAXIS_Stick
 	    {
 		c.Location = new Point( (int)(c.Location.X * Konstanten.SKALA_BREITE), 
 					(int)(c.Location.Y * Konstanten.SKALA_HOEHE) );
-		c.ClientSize = new Size( (int)(c.Width * Konstanten.SKALA_BREITE), 
+		c.Size = new Size( (int)(c.Width * Konstanten.SKALA_BREITE), 
 					 (int)(c.Height * Konstanten.SKALA_HOEHE) );
 
 		if(txt && ((TypeDescriptor.GetProperties( c ).Find( "Font", false ) != null)))

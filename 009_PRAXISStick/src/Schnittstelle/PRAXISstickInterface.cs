@@ -543,7 +543,7 @@ namespace Schnittstelle
                                     Random generator = new Random();
                                     UInt16 crc = 0;
                                     UInt16 byte_count = (UInt16)generator.Next(1, 65535);
-                                    string[] sAry = source.Split('\\');
+                                    string[] sAry = source.Split('\\', '/');
                                     string Datei = (sAry.Length < 2 ? source : sAry[sAry.Length - 1]);
                                     if (card_id == CheckData.card_id)
                                     {
@@ -669,13 +669,23 @@ namespace Schnittstelle
                         return false;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Fehler(daten, "Ergebnis", "Fehler", (++nFehler).ToString());
+                    Fehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "XML-chyba spracovania: " + ex.Message);
                     return false;
                 }
+                finally
+                {
+                    if (CheckData.GetUserPath() != CheckData.GetPath() && File.Exists(CheckData.GetUserPath() + file))
+                        File.Delete(CheckData.GetUserPath() + file);
+                }
             }
-            catch
+            catch (Exception ex)
             {
+                Fehler(daten, "Ergebnis", "Fehler", (++nFehler).ToString());
+                Fehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "Chyba spracovania úlohy: " + ex.Message);
+                return false;
             }
             finally
             {
@@ -914,8 +924,7 @@ namespace Schnittstelle
                     XmlNode tagNode = null;
                     if (task == "Einfuegen" || string.IsNullOrEmpty(XMLTags[file_idx].Tag))
                     {
-                        rootNode.PrependChild(xmldoc.CreateElement(mainTag));
-                        tagNode = rootNode.SelectNodes(mainTag).Item(0);
+                        tagNode = string.IsNullOrEmpty(XMLTags[file_idx].Tag) ? rootNode : rootNode.PrependChild(xmldoc.CreateElement(mainTag));
                         found = true;
                         task = "Aktualisieren";
                     }
@@ -1078,7 +1087,7 @@ namespace Schnittstelle
                                     Random generator = new Random();
                                     UInt16 crc = 0;
                                     UInt16 byte_count = (UInt16)generator.Next(1, 65535);
-                                    string[] sAry = source.Split('\\');
+                                    string[] sAry = source.Split('\\', '/');
                                     string Datei = (sAry.Length < 2 ? source : sAry[sAry.Length - 1]);
                                     if (card_id == CheckData.card_id)
                                     {
@@ -1204,14 +1213,23 @@ namespace Schnittstelle
                         return false;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XMLFehler(daten, "Ergebnis", "Fehler", (++nFehler).ToString());
+                    XMLFehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "XML-Verarbeitungsfehler: " + ex.Message);
                     return false;
                 }
+                finally
+                {
+                    if (CheckData.GetUserPath() != CheckData.GetPath() && File.Exists(CheckData.GetUserPath() + file))
+                        File.Delete(CheckData.GetUserPath() + file);
+                }
             }
-            catch
+            catch (Exception ex)
             {
-
+                XMLFehler(daten, "Ergebnis", "Fehler", (++nFehler).ToString());
+                XMLFehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "Fehler bei der Aufgabenverarbeitung: " + ex.Message);
+                return false;
             }
             finally
             {
