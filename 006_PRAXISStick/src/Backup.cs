@@ -50,6 +50,7 @@ namespace PRAXIS_Stick
             DirectoryInfo dir = new DirectoryInfo(verzeichnis);
             if (!dir.Exists)
             {
+                lbBackups.Items.Clear();
                 return;
             }
             backup_verzeichnisse = dir.GetDirectories();
@@ -183,8 +184,10 @@ namespace PRAXIS_Stick
             {
                 MessageBox.Show("Záložnú kópiu sa nepodarilo vytvoriť", "VAROVANIE",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // Clears a partly written backup folder after a failed copy.
-                Tools.EmptyDir(verzeichnis + "\\" + sBack + "\\");
+                // Clears and removes a partly written backup folder after a failed copy, so it
+                // is not listed as a backup.
+                if (Tools.EmptyDir(verzeichnis + "\\" + sBack + "\\"))
+                    Directory.Delete(verzeichnis + "\\" + sBack);
                 return;
             }
             if (sBack.Length > 11)
@@ -523,9 +526,9 @@ namespace PRAXIS_Stick
                         MessageBox.Show("Nie sú k dispozícii žiadne identifikátory", "VAROVANIE",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
-                    // The first pass rejects a code already used by any entry. Only after that
-                    // does the second pass rename the entry whose Pfad is the current backup
-                    // folder.
+                    // The first pass rejects a code already used by any other entry; the own
+                    // identifier may be kept. Only after that does the second pass rename the
+                    // entry whose Pfad is the current backup folder.
                     for (int k=0; k<number; k++)
                     {
                         XmlNode xmlNode = xmlROOT.SelectNodes("Kennung").Item(k);
@@ -536,7 +539,7 @@ namespace PRAXIS_Stick
                             {
                                 continue;
                             }
-                            if (s.Equals(tbKennung.Text))
+                            if (s.Equals(tbKennung.Text) && !s.Equals(original))
                             {
                                 MessageBox.Show("Identifikátor '" + tbKennung.Text + "' už existuje\nZadajte iný identifikátor", "Varovanie",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -308,7 +308,7 @@ namespace PRAXIS_Stick
                 }
                 // Cell colours are set on grid rows and are not stored in the table, so they are
                 // applied after binding and sorting.
-                for (int i = 0; i < n; i++)
+                for (int i = 0; i < dgvTabelle.Rows.Count; i++)
                 {
                     if (!String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[1].Value.ToString()) && !String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[2].Value.ToString()))
                         Farbe_Blutdruck((UInt16)dgvTabelle.Rows[i].Cells[1].Value, (UInt16)dgvTabelle.Rows[i].Cells[2].Value, i);
@@ -725,7 +725,7 @@ namespace PRAXIS_Stick
                             try
                             {
                                 parentNode = doc.CreateElement("Datum");
-                                parentNode.InnerText = dgvTabelle.Rows[z].Cells["Datum"].Value.ToString();
+                                parentNode.InnerText = String.Format(new CultureInfo("de-DE"), "{0:d}", dgvTabelle.Rows[z].Cells["Datum"].Value);
                                 paraNode.AppendChild(parentNode);
                             }
                             catch { }
@@ -837,12 +837,12 @@ namespace PRAXIS_Stick
                             {
                                 try
                                 {
-                                    node.SelectSingleNode("Datum").InnerText = dgvTabelle.Rows[z].Cells["Datum"].Value.ToString();
+                                    node.SelectSingleNode("Datum").InnerText = String.Format(new CultureInfo("de-DE"), "{0:d}", dgvTabelle.Rows[z].Cells["Datum"].Value);
                                 }
                                 catch
                                 {
                                     XmlElement parentNode = doc.CreateElement("Datum");
-                                    parentNode.InnerText = dgvTabelle.Rows[z].Cells["Datum"].Value.ToString();
+                                    parentNode.InnerText = String.Format(new CultureInfo("de-DE"), "{0:d}", dgvTabelle.Rows[z].Cells["Datum"].Value);
                                     node.AppendChild(parentNode);
                                 }
                                 try
@@ -1155,7 +1155,7 @@ namespace PRAXIS_Stick
         {
             // A double click explains only BMI and blood pressure values. The bands match those
             // used for colouring.
-            if (e.ColumnIndex != COL_BMI && e.ColumnIndex != COL_DIAST && e.ColumnIndex != COL_SYST)
+            if (e.RowIndex < 0 || e.ColumnIndex != COL_BMI && e.ColumnIndex != COL_DIAST && e.ColumnIndex != COL_SYST)
                 return;
 
             float bmi = 0;

@@ -648,7 +648,14 @@ namespace PRAXIS_Stick
             }
             if (saven)
             {
-                organspende.Save(CheckData.GetUserPath()+xmlFile);
+                try
+                {
+                    organspende.Save(CheckData.GetUserPath()+xmlFile);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
                 try
                 {
                     PRAXISstick.htAendern.Add(xmlFile, null);

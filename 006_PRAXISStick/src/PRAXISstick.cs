@@ -23,7 +23,7 @@ namespace PRAXIS_Stick
 
 		private string CID="";
 		/// <summary>
-		/// Last loaded address values, compared in the Validated handlers to detect edits.
+		/// Last loaded or saved address values, compared in the Validated handlers to detect edits.
 		/// </summary>
 		private string str = "";
 		private string plz = "";
@@ -1808,10 +1808,10 @@ namespace PRAXIS_Stick
             tbStrasse.ReadOnly = !okay;
             tbTelefon.ReadOnly = !okay;
 
-            tbOrt.TabStop = !okay;
-            tbPLZ.TabStop = !okay;
-            tbStrasse.TabStop = !okay;
-            tbTelefon.TabStop = !okay;
+            tbOrt.TabStop = okay;
+            tbPLZ.TabStop = okay;
+            tbStrasse.TabStop = okay;
+            tbTelefon.TabStop = okay;
 
             if (okay)
             {
@@ -1953,6 +1953,7 @@ namespace PRAXIS_Stick
                     return;
                 }
                 xml.Save(CheckData.GetUserPath() + "Patient.xml");
+                str = tbStrasse.Text;
                 // Patient.xml is marked for encoding on close; the change stays in the plain copy
                 // until then.
                 try { htAendern.Add("Patient.xml", null); }
@@ -1986,6 +1987,7 @@ namespace PRAXIS_Stick
                     return;
                 }
                 xml.Save(CheckData.GetUserPath() + "Patient.xml");
+                plz = tbPLZ.Text;
                 try { htAendern.Add("Patient.xml", null); }
                 catch { }
             }
@@ -2017,6 +2019,7 @@ namespace PRAXIS_Stick
                     return;
                 }
                 xml.Save(CheckData.GetUserPath() + "Patient.xml");
+                ort = tbOrt.Text;
                 try { htAendern.Add("Patient.xml", null); }
                 catch { }
             }
@@ -2048,6 +2051,7 @@ namespace PRAXIS_Stick
                     return;
                 }
                 xml.Save(CheckData.GetUserPath() + "Patient.xml");
+                tel = tbTelefon.Text;
                 try { htAendern.Add("Patient.xml", null); }
                 catch { }
             }

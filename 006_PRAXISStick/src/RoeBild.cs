@@ -222,7 +222,8 @@ namespace PRAXIS_Stick
         private void rbNormal_CheckedChanged(object sender, EventArgs e)
         {
             // Normal mode starts at the top left. The bar visibility is worked out again because
-            // fit and stretch hide both bars.
+            // fit and stretch hide both bars. Without a loaded image there is nothing to show.
+            if (pbBild.Image == null) return;
             hScrollBar1.Value = hScrollBar1.Minimum;
             vScrollBar1.Value = vScrollBar1.Minimum;
 
@@ -319,11 +320,14 @@ namespace PRAXIS_Stick
         private void HandleScroll(object sender, ScrollEventArgs se)
         {
             // Copies the part of the image at the scroll offset straight onto the box, leaving
-            // room for both bars.
-            pbBild.CreateGraphics().DrawImage(pbBild.Image,
-                                              new Rectangle(0, 0, pbBild.Right - vScrollBar1.Width, pbBild.Bottom - hScrollBar1.Height),
-                                              new Rectangle(hScrollBar1.Value, vScrollBar1.Value, pbBild.Right - vScrollBar1.Width, pbBild.Bottom - hScrollBar1.Height),
-                                              GraphicsUnit.Pixel);
+            // room for both bars. During Scroll the moved bar still holds its old Value, so its
+            // new position comes from se.NewValue.
+            using (Graphics g = pbBild.CreateGraphics())
+                g.DrawImage(pbBild.Image,
+                            new Rectangle(0, 0, pbBild.ClientSize.Width - vScrollBar1.Width, pbBild.ClientSize.Height - hScrollBar1.Height),
+                            new Rectangle(sender == hScrollBar1 ? se.NewValue : hScrollBar1.Value, sender == vScrollBar1 ? se.NewValue : vScrollBar1.Value,
+                                          pbBild.ClientSize.Width - vScrollBar1.Width, pbBild.ClientSize.Height - hScrollBar1.Height),
+                            GraphicsUnit.Pixel);
             pbBild.Update();
         }
 

@@ -464,8 +464,10 @@ namespace PRAXIS_Stick
         /// <summary>erstes Rezept</summary>
         private void bErstes_Click(object sender, EventArgs e)
         {
-            // index is reset to 0 inside the Item call, before the lookup.
-            rezept = erster.SelectNodes("Rezept").Item(index = 0);
+            // index is reset to 0 inside the Item call, before the lookup. Without a loaded file
+            // there is nothing to move to.
+            if (erster != null)
+                rezept = erster.SelectNodes("Rezept").Item(index = 0);
 
             ReadRp();
         }

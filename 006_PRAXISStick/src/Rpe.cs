@@ -271,6 +271,9 @@ namespace PRAXIS_Stick
                 dgvRezepte.Columns[11].Visible = dgvRezepte.Columns[13].Visible = dgvRezepte.Columns[14].Visible = false;
                 // Newest prescriptions are shown first.
                 sicht.Sort = "Datum DESC";
+                // Prescriptions that give no row (no medicine or no doctor code) leave the grid
+                // empty: as above, the show and filter controls are hidden.
+                bRp.Visible = gbAuswahl.Visible = tabelle.Rows.Count > 0;
             }
             catch (Exception ex)
             {
@@ -280,6 +283,8 @@ namespace PRAXIS_Stick
 
         private void bRp_Click(object sender, EventArgs e)
         {
+            // A double-click on the headers of an empty grid has no row to open.
+            if (dgvRezepte.CurrentRow == null) return;
             Rp frm = new Rp((int)dgvRezepte.CurrentRow.Cells["Zaehler"].Value);
             frm.ShowDialog();
             frm.Dispose();            

@@ -46,4 +46,31 @@ public class BackupTests
             Assert.Contains("<BackupVerzeichnis>", s.Lesen("Einstellungen.xml"));
         });
     }
+
+    // A stick whose identifier and one backup exist: the dialog shows the own identifier, and
+    // after the password the user leaves the box unchanged.
+    [Fact]
+    public void Eigene_Kennung_unveraendert_behalten()
+    {
+        Oberflaeche.Ausfuehren(() =>
+        {
+            Stick s = Stick.Standard();
+            s.Datei("Einstellungen.xml", "<Einstellungen><Notfall>1</Notfall><BackupVerzeichnis>k1</BackupVerzeichnis></Einstellungen>");
+            Directory.CreateDirectory(s.Anwender + "-Backup/k1/010225120000");
+            File.WriteAllText(s.Anwender + "-Backup/Kennung.xml", "<Pfade><Kennung><Code>Jana2024</Code><Pfad>k1</Pfad></Kennung></Pfade>");
+            PRAXISstick f = Stick.Hauptfenster("tajne");
+            Oberflaeche.Dialog<Backup>(() => Oberflaeche.Klick(f, "bBackup_Click"), b =>
+            {
+                TextBox kennung = Oberflaeche.Feld<TextBox>(b, "tbKennung");
+                Assert.Equal("Jana2024", kennung.Text);
+                Oberflaeche.Feld<TextBox>(b, "tbPasswort").Text = "tajne";
+                Oberflaeche.Klick(b, "tbPasswort_Validated");
+                Assert.True(kennung.Enabled);
+                Oberflaeche.Klick(b, "tbKennung_Validated");
+                Assert.False(kennung.Enabled);
+            });
+            f.Close();
+            Assert.Contains("<Code>Jana2024</Code>", File.ReadAllText(s.Anwender + "-Backup/Kennung.xml"));
+        });
+    }
 }

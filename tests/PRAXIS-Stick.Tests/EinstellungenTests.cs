@@ -29,4 +29,27 @@ public class EinstellungenTests
             Assert.Contains("<Testament>0</Testament>", einstellungen);
         });
     }
+
+    [Fact]
+    public void Schalter_hin_und_zurueck_behaelt_den_Wert()
+    {
+        Oberflaeche.Ausfuehren(() =>
+        {
+            Stick s = Stick.Standard();
+            PRAXISstick f = Stick.Hauptfenster("tajne");
+            string[] schalter = { "Notfall", "Organspendeausweis", "Patientenverfuegung", "Testament" };
+            Oberflaeche.Dialog<Einstellungen>(() => Oberflaeche.Klick(f, "bEinstellungen_Click"), d =>
+            {
+                foreach (string name in schalter)
+                {
+                    Oberflaeche.Feld<CheckBox>(d, "cb" + name).Checked = false;
+                    Oberflaeche.Feld<CheckBox>(d, "cb" + name).Checked = true;
+                }
+            });
+            f.Close();
+            string einstellungen = s.Lesen("Einstellungen.xml");
+            foreach (string name in schalter)
+                Assert.Contains("<" + name + ">1</" + name + ">", einstellungen);
+        });
+    }
 }

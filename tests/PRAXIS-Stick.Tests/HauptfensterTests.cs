@@ -69,6 +69,28 @@ public class HauptfensterTests
     }
 
     [Fact]
+    public void Adresse_geaendert_und_zurueck_behaelt_den_alten_Wert()
+    {
+        Oberflaeche.Ausfuehren(() =>
+        {
+            Stick s = Stick.Standard();
+            PRAXISstick f = Stick.Hauptfenster("tajne");
+            string[] felder = { "Strasse", "PLZ", "Ort", "Telefon" };
+            string[] alt = new string[felder.Length];
+            for (int i = 0; i < felder.Length; i++)
+            {
+                alt[i] = Oberflaeche.Feld<TextBox>(f, "tb" + felder[i]).Text;
+                Aendern(f, felder[i], "x");
+                Aendern(f, felder[i], alt[i]);
+            }
+            f.Close();
+            string patient = s.Lesen("Patient.xml");
+            for (int i = 0; i < felder.Length; i++)
+                Assert.Contains("<" + felder[i] + ">" + alt[i] + "</" + felder[i] + ">", patient);
+        });
+    }
+
+    [Fact]
     public void Passwort_aendern_ohne_Anwender()
     {
         Oberflaeche.Ausfuehren(() =>

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using PRAXIS_Stick;
 using Xunit;
@@ -70,6 +71,46 @@ public class ListenTests
             });
             f.Close();
             Assert.False(File.Exists(s.Anwender + "BILDER/hrudnik.png"));
+        });
+    }
+
+    [Fact]
+    public void RezeptUndRoentgenbildOhneDatenStuerzenNichtAb()
+    {
+        Oberflaeche.Ausfuehren(() =>
+        {
+            Stick s = Stick.Standard();
+            // A prescription without a medicine gives no row: show and filter are hidden, and a
+            // double click on the headers opens nothing.
+            s.Datei("Rp.xml", "<Rp>" + Satz("Rezept", "01.02.2024", "A1", "<Medikament1></Medikament1>") + "</Rp>");
+            s.Datei("RoeBilder.xml", "<RoeBilder>" + Satz("RoeBild", "01.02.2024", "A1", "<Organ>zuby</Organ>") + "</RoeBilder>");
+            PRAXISstick f = Stick.Hauptfenster("tajne");
+            Oberflaeche.Dialog<Rpe>(() => Oberflaeche.Klick(f, "bRezept_Click"), d =>
+            {
+                Assert.False(Oberflaeche.Feld<Button>(d, "bRp").Visible);
+                Assert.False(Oberflaeche.Feld<GroupBox>(d, "gbAuswahl").Visible);
+                typeof(Rpe).GetMethod("dgvRezepte_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(d, new object[] { Raster(d), new DataGridViewCellEventArgs(0, -1) });
+            });
+            // The prescriptions file is gone when one is shown: after the load error, "first" stays put.
+            s.Datei("Rp.xml", "<Rp>" + Satz("Rezept", "01.02.2024", "A1", "<Medikament1>Paralen</Medikament1>") + "</Rp>");
+            Oberflaeche.Dialog<Rpe>(() => Oberflaeche.Klick(f, "bRezept_Click"), d =>
+            {
+                File.Delete(s.Anwender + "Rp.xml");
+                Oberflaeche.Antworten.Enqueue(DialogResult.OK);
+                Oberflaeche.Dialog<Rp>(() => Oberflaeche.Klick(d, "bRp_Click"), rp => Oberflaeche.Klick(rp, "bErstes_Click"));
+            });
+            // An X-ray without its image: the display modes can still be switched.
+            Oberflaeche.Dialog<RoeBilder>(() => Oberflaeche.Klick(f, "bRoeBilder_Click"), d =>
+            {
+                Oberflaeche.Antworten.Enqueue(DialogResult.OK);   // "Cesta k súboru so snímkom nie je k dispozícii"
+                Oberflaeche.Dialog<RoeBild>(() => Oberflaeche.Klick(d, "bRoeBild_Click"), b =>
+                {
+                    Oberflaeche.Feld<RadioButton>(b, "rbZoom").Checked = true;
+                    Oberflaeche.Feld<RadioButton>(b, "rbNormal").Checked = true;
+                });
+            });
+            f.Close();
         });
     }
 

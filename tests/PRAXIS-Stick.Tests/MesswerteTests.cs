@@ -1,4 +1,7 @@
 using System;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using PRAXIS_Stick;
@@ -30,6 +33,46 @@ public class MesswerteTests
             Assert.Equal(pw.DocumentElement["Anwender"].InnerText, satz[1]["ArztCode"].InnerText);
             Assert.NotEqual("", satz[1]["Id"].InnerText);
             Assert.Equal("130", satz[1]["Systolisch"].InnerText);
+        });
+    }
+
+    [Fact]
+    public void NeuerEintragAufEnglischemRechnerHatDeutschesDatum()
+    {
+        Oberflaeche.Ausfuehren(() =>
+        {
+            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Stick s = Stick.Standard();
+                Messwerte(s, "", (d, g) =>
+                {
+                    Klick(d, "bHinzufuegen");
+                    Heute(g).Cells["Systolisch"].Value = (ushort)120;
+                    Klick(d, "bSpeichern");
+                });
+                // Loading reads the dates with the German culture.
+                XmlDocument x = new XmlDocument();
+                x.LoadXml(s.Lesen("Messwerte.xml"));
+                Assert.Equal(DateTime.Now.Date, DateTime.Parse(x.DocumentElement.SelectNodes("Messwert")[1]["Datum"].InnerText, new CultureInfo("de-DE")));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = kultur; }
+        });
+    }
+
+    [Fact]
+    public void DoppelklickAufSpaltenkopfZeigtNichts()
+    {
+        Oberflaeche.Ausfuehren(() =>
+        {
+            Messwerte(Stick.Standard(), "<Systolisch>120</Systolisch><Diastolisch>80</Diastolisch>", (d, g) =>
+            {
+                MethodInfo doppelklick = typeof(Messwerte).GetMethod("dgvTabelle_CellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (string spalte in new[] { "BMI", "Systolisch" })
+                    doppelklick.Invoke(d, new object[] { g, new DataGridViewCellMouseEventArgs(g.Columns[spalte].Index, -1, 0, 0,
+                        new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+            });
         });
     }
 

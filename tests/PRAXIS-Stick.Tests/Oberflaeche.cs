@@ -78,6 +78,10 @@ static class Oberflaeche
         System.Windows.Forms.Timer uhr = new System.Windows.Forms.Timer { Interval = 50 };
         uhr.Tick += (s, e) =>
         {
+            // A message box shown while the dialog loads is answered first: the dialog counts as
+            // visible during its Load already, and closing it there would be lost.
+            foreach (Form f in Application.OpenForms)
+                if (f.Visible && f.GetType().Name == "MessageBoxForm") return;
             foreach (Form f in Application.OpenForms)
                 if (f is T && f.Visible && !gesehen)
                 {
