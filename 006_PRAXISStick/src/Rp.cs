@@ -499,8 +499,8 @@ namespace PRAXIS_Stick
         private void bVorheriges_Click(object sender, EventArgs e)
         {
             // The lower bound 0 keeps the index from going negative; at the first prescription the
-            // page is only redrawn.
-            if (index > 0)
+            // page is only redrawn. Without a loaded file there is nothing to move to.
+            if (index > 0 && erster != null)
                 rezept = erster.SelectNodes("Rezept").Item(--index);
 
             ReadRp();

@@ -92,13 +92,20 @@ public class ListenTests
                 typeof(Rpe).GetMethod("dgvRezepte_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(d, new object[] { Raster(d), new DataGridViewCellEventArgs(0, -1) });
             });
-            // The prescriptions file is gone when one is shown: after the load error, "first" stays put.
-            s.Datei("Rp.xml", "<Rp>" + Satz("Rezept", "01.02.2024", "A1", "<Medikament1>Paralen</Medikament1>") + "</Rp>");
+            // The prescriptions file is gone when the second one (the newest, listed first) is
+            // shown: after the load error, "previous" and "first" stay put.
+            s.Datei("Rp.xml", "<Rp>" + Satz("Rezept", "01.02.2024", "A1", "<Medikament1>Paralen</Medikament1>")
+                + Satz("Rezept", "01.03.2024", "A1", "<Medikament1>Ibalgin</Medikament1>") + "</Rp>");
             Oberflaeche.Dialog<Rpe>(() => Oberflaeche.Klick(f, "bRezept_Click"), d =>
             {
+                Raster(d).CurrentCell = Raster(d).Rows[0].Cells[0];
                 File.Delete(s.Anwender + "Rp.xml");
                 Oberflaeche.Antworten.Enqueue(DialogResult.OK);
-                Oberflaeche.Dialog<Rp>(() => Oberflaeche.Klick(d, "bRp_Click"), rp => Oberflaeche.Klick(rp, "bErstes_Click"));
+                Oberflaeche.Dialog<Rp>(() => Oberflaeche.Klick(d, "bRp_Click"), rp =>
+                {
+                    Oberflaeche.Klick(rp, "bVorheriges_Click");
+                    Oberflaeche.Klick(rp, "bErstes_Click");
+                });
             });
             // An X-ray without its image: the display modes can still be switched.
             Oberflaeche.Dialog<RoeBilder>(() => Oberflaeche.Klick(f, "bRoeBilder_Click"), d =>

@@ -11,7 +11,7 @@ namespace Schnittstelle
 				"Schnittstelle.exe   -x | -i   -dCestaKSúboruSÚlohami\n\n" +
 				"x: XML-Formát | i: INI-Formát";
 
-	    if((args.Length < 2) || (args[1].Length < 2))
+	    if((args.Length < 2) || !args[1].StartsWith("-d", System.StringComparison.Ordinal))
 	    {
 		MessageBox.Show( info, "Chyba parametrov");
 		return;
