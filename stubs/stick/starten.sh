@@ -22,7 +22,7 @@ if [ "$(id -u)" != 0 ]; then
 fi
 
 STICK=$(realpath -m "$1")
-EXE=$(realpath -m "${2:-$(dirname "$0")/../../006_PRAXISStick/bin/Debug/net48/PRAXIS-Stick.exe}")
+EXE=$(realpath -m "${2:-$(dirname "$0")/../../PRAXIS-Stick/bin/Debug/net48/PRAXIS-Stick.exe}")
 [ -f "$STICK/CID" ] || { echo "$0: $STICK/CID chýba" >&2; exit 1; }
 [ -f "$EXE" ] || { echo "$0: $EXE chýba" >&2; exit 1; }
 
