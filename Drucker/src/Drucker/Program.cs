@@ -33,7 +33,7 @@ namespace Drucker
                                 MessageBoxOptions.DefaultDesktopOnly);
             else {
                 bool standard = false;
-                string drucker = "";
+                string datei = "";
 
                 for (int i = 0; i < args.Length; i++)
                 {
@@ -46,7 +46,7 @@ namespace Drucker
                     {
                         case "-p":
                             // A later -p replaces an earlier one, so the last path given wins.
-                            drucker = args[i].Substring(2);
+                            datei = args[i].Substring(2);
                             break;
                         case "-s":
                             standard = true;
@@ -55,16 +55,16 @@ namespace Drucker
                 }
 
                 // After this message nothing is recorded or set.
-                if (drucker == "")
+                if (datei == "")
                     MessageBox.Show(hilfetext, "Parameterfehler", 
                                     MessageBoxButtons.OK, 
                                     MessageBoxIcon.Error, 
                                     MessageBoxDefaultButton.Button1, 
                                     MessageBoxOptions.DefaultDesktopOnly);
                 else if (standard)
-                    StandardDrucker(drucker);
+                    StandardDrucker(datei);
                 else
-                    Drucker(drucker);
+                    Drucker(datei);
             }
         }
 
@@ -72,12 +72,12 @@ namespace Drucker
         /// Writes one section per installed printer with its tray count, each tray's RawKind and
         /// name, then the summary section "Drucker" with count, names and default.
         /// </summary>
-        private static void Drucker(string drucker)
+        private static void Drucker(string datei)
         {
             // The path is taken as a folder prefix unless it already ends in the file name, so
             // "C:\Ablage\" becomes "C:\Ablage\Drucker.ini"; without a trailing separator the name
             // is glued onto the last folder name.
-            drucker += (drucker.EndsWith("Drucker.ini") ? "" : "Drucker.ini");
+            datei += (datei.EndsWith("Drucker.ini") ? "" : "Drucker.ini");
 
             System.Drawing.Printing.PrintDocument doc;
             int anzahlGesamt = 0;
@@ -85,11 +85,11 @@ namespace Drucker
 
             doc = new System.Drawing.Printing.PrintDocument();
             INIFormat.ProfileString.initProfileString(System.Text.Encoding.Default);
-            if (File.Exists(drucker))
+            if (File.Exists(datei))
             {
                 try
                 {
-                    if ((anzahlGesamtS = INIFormat.ProfileString.readProfileString(drucker, "Drucker", "Anzahl")) != "")
+                    if ((anzahlGesamtS = INIFormat.ProfileString.readProfileString(datei, "Drucker", "Anzahl")) != "")
                         int.TryParse(anzahlGesamtS, out anzahlGesamt);
                 }
                 catch
@@ -115,43 +115,43 @@ namespace Drucker
                 doc.PrinterSettings.PrinterName = name;
                 if (doc.PrinterSettings.IsDefaultPrinter) standardName = name;
 
-                INIFormat.ProfileString.writeProfileString(drucker, name, "Anzahl", doc.PrinterSettings.PaperSources.Count.ToString());
+                INIFormat.ProfileString.writeProfileString(datei, name, "Anzahl", doc.PrinterSettings.PaperSources.Count.ToString());
                 for (int j = 0; j < doc.PrinterSettings.PaperSources.Count; j++)
                 {
-                    System.Drawing.Printing.PaperSource laufwerk = doc.PrinterSettings.PaperSources[j];
-                    INIFormat.ProfileString.writeProfileString(drucker, name, "Schacht" + (j + 1), laufwerk.RawKind.ToString());
-                    INIFormat.ProfileString.writeProfileString(drucker, name, "Bezeichnung" + (j + 1), laufwerk.SourceName);
+                    System.Drawing.Printing.PaperSource schacht = doc.PrinterSettings.PaperSources[j];
+                    INIFormat.ProfileString.writeProfileString(datei, name, "Schacht" + (j + 1), schacht.RawKind.ToString());
+                    INIFormat.ProfileString.writeProfileString(datei, name, "Bezeichnung" + (j + 1), schacht.SourceName);
                 }
             }
 
             if (namen.EndsWith("|")) namen = namen.Substring(0, namen.Length - 1);
 
-            INIFormat.ProfileString.writeProfileString(drucker, "Drucker", "Anzahl", System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count + "");
+            INIFormat.ProfileString.writeProfileString(datei, "Drucker", "Anzahl", System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count + "");
             // An existing preferred printer is kept; only a blank entry is filled in.
-            if (INIFormat.ProfileString.readProfileString(drucker, "Drucker", "Standard") == "")
+            if (INIFormat.ProfileString.readProfileString(datei, "Drucker", "Standard") == "")
             {
                 if (standardName != "")
-                    INIFormat.ProfileString.writeProfileString(drucker, "Drucker", "Standard", standardName);
+                    INIFormat.ProfileString.writeProfileString(datei, "Drucker", "Standard", standardName);
             }
 
-            INIFormat.ProfileString.writeProfileString(drucker, "Drucker", "Namen", namen);
+            INIFormat.ProfileString.writeProfileString(datei, "Drucker", "Namen", namen);
         }
 
         /// <summary>
         /// Reads "Standard" from section "Drucker" and makes it the default; a missing file or read
         /// error ends silently.
         /// </summary>
-        private static void StandardDrucker(string drucker)
+        private static void StandardDrucker(string datei)
         {
-            drucker += (drucker.EndsWith("Drucker.ini") ? "" : "Drucker.ini");
+            datei += (datei.EndsWith("Drucker.ini") ? "" : "Drucker.ini");
             string name = "";
 
             INIFormat.ProfileString.initProfileString(System.Text.Encoding.Default);
-            if (!File.Exists(drucker))
+            if (!File.Exists(datei))
                 return;
             try
             {
-                name = INIFormat.ProfileString.readProfileString(drucker, "Drucker", "Standard");
+                name = INIFormat.ProfileString.readProfileString(datei, "Drucker", "Standard");
             }
             catch
             {
