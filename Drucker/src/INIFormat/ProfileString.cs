@@ -63,7 +63,7 @@ namespace INIFormat
 						continue;
 					// Reaching the next header ends the section, so a key is never taken from a
 					// later section.
-					if (alleZeilen[i].TrimStart(new char[0])[0] == '[')
+					if (alleZeilen[i].TrimStart()[0] == '[')
 						return "";
 					// Key match is case-insensitive and must start the line, e.g. "anzahl=3"
 					// matches "Anzahl"; spaces before "=" prevent a match.
@@ -119,7 +119,7 @@ namespace INIFormat
 					}
 				}
 
-				if (gefunden != false)
+				if (gefunden)
 				{
                     int hier = ++i;
 
@@ -161,14 +161,14 @@ namespace INIFormat
 
 				if (!gefunden)
 				{//Wenn der gesuchte Absatz nicht gefunden wurde muss der gesamte Absatz am Ende hinzugefügt werden
-					int vielleicht = alleZeilen.Length;
+					int anzahlZeilen = alleZeilen.Length;
 					// An empty file gets header and key only; otherwise a blank separator line
 					// precedes the new section.
-					Array.Resize(ref alleZeilen, vielleicht + (vielleicht == 0 ? 2 : 3));
-					if (vielleicht > 0)
-						alleZeilen[vielleicht] = "";
-					alleZeilen[vielleicht + (vielleicht > 0 ? 1 : 0)] = absatz;
-					alleZeilen[vielleicht + (vielleicht > 0 ? 2 : 1)] = element + "=" + wert;
+					Array.Resize(ref alleZeilen, anzahlZeilen + (anzahlZeilen == 0 ? 2 : 3));
+					if (anzahlZeilen > 0)
+						alleZeilen[anzahlZeilen] = "";
+					alleZeilen[anzahlZeilen + (anzahlZeilen > 0 ? 1 : 0)] = absatz;
+					alleZeilen[anzahlZeilen + (anzahlZeilen > 0 ? 2 : 1)] = element + "=" + wert;
 				}
 				File.WriteAllLines(datei, alleZeilen, encoding);
 			}
