@@ -70,7 +70,7 @@ namespace INIFormat
 					if (Zeilen[loop].Trim().Length != 0)
 					{
 						// Return if beginning of next chapter occurred
-						if (Zeilen[loop].TrimStart(new char[0])[0] == '[') return "";
+						if (Zeilen[loop].TrimStart()[0] == '[') return "";
 
 						// Look for line beginning with element=
 						if (Zeilen[loop].ToLower().IndexOf(element + "=", System.StringComparison.CurrentCulture) == 0)
@@ -238,17 +238,17 @@ namespace INIFormat
 				if (absatz.EndsWith(">"))
 					absatz = absatz.Substring(0,absatz.Length-1);
 
-				XmlNode he;
+				XmlNode node;
 
 				try
 				{
 					// An invalid XPath expression yields an empty value instead of an exception.
-					he = root.SelectSingleNode(absatz + "/" + element);
+					node = root.SelectSingleNode(absatz + "/" + element);
 				}
 				catch {return "";}
 				
 				// A missing node reads as an empty string, as with the INI reader.
-				return he == null ? "" : he.InnerText;
+				return node == null ? "" : node.InnerText;
 			}
 			catch (Exception e)
 			{
@@ -309,12 +309,12 @@ namespace INIFormat
 				catch {return;}
 				root = doc.DocumentElement;
 
-				XmlNode he = root.SelectSingleNode(absatz);
-				if (he == null)
-					he = root.AppendChild(doc.CreateElement(absatz));
-				XmlNode node = he.SelectSingleNode(element);
+				XmlNode chapter = root.SelectSingleNode(absatz);
+				if (chapter == null)
+					chapter = root.AppendChild(doc.CreateElement(absatz));
+				XmlNode node = chapter.SelectSingleNode(element);
 				if (node == null)
-					node = he.AppendChild(doc.CreateElement(element));
+					node = chapter.AppendChild(doc.CreateElement(element));
 				node.InnerText = wert;
 				doc.Save(datei);
 			}
