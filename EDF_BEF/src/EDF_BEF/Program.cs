@@ -117,28 +117,28 @@ namespace EDF_BEF
 			try
 			{
 				// The byte written between header, data and trailer is a line feed (0x0A).
-				byte lf = Convert.ToByte(0x0A);
+				byte lf = 0x0A;
 				
-				byte[] recordData1 = null;
-				byte[] logData = null;
-				byte[] logData1 = null;
-				byte[] logData2 = null;
+				byte[] recordData = null;
+				byte[] inputData = null;
+				byte[] headerData = null;
+				byte[] trailerData = null;
 
-				logData1 = enc.GetBytes(EDIFACT_Segment1);
-				logData = File.ReadAllBytes(inputfile);
-				logData2 = enc.GetBytes(EDIFACT_Segment2);
+				headerData = enc.GetBytes(EDIFACT_Segment1);
+				inputData = File.ReadAllBytes(inputfile);
+				trailerData = enc.GetBytes(EDIFACT_Segment2);
 				
 				//create new block for Record-Data
-				Array.Resize(ref recordData1, logData1.Length + logData.Length + logData2.Length + 2);
+				Array.Resize(ref recordData, headerData.Length + inputData.Length + trailerData.Length + 2);
 
-				//copy Logdata in new block
-				logData1.CopyTo(recordData1, 0);
-				recordData1[logData1.Length] = lf;
-				logData.CopyTo(recordData1, logData1.Length + 1);
-				recordData1[logData1.Length + logData.Length + 1] = lf;
-				logData2.CopyTo(recordData1, logData1.Length + logData.Length + 2);
+				//copy header, input and trailer in new block
+				headerData.CopyTo(recordData, 0);
+				recordData[headerData.Length] = lf;
+				inputData.CopyTo(recordData, headerData.Length + 1);
+				recordData[headerData.Length + inputData.Length + 1] = lf;
+				trailerData.CopyTo(recordData, headerData.Length + inputData.Length + 2);
 				
-				File.WriteAllBytes(outputfile,recordData1);
+				File.WriteAllBytes(outputfile,recordData);
 			}
 			catch {Environment.ExitCode = 1;}
 		}
