@@ -53,26 +53,26 @@ namespace QR
                 // Caps on the joined text's UTF-8 length, taken as the QR byte-mode capacity for the
                 // chosen level; text longer than this is cut, not rejected, so the code still
                 // fits.
-                ushort all = 2953; //0x0B89 2953
+                ushort kapazitaet = 2953;
                 String level = ProfileString.readProfileString(INPUT, "QR", "Level");
                 ECCLevel ecclevel;
                 switch (level)
                 {
                     case "H":
-                        all = 1273; //0x04F9 1273
+                        kapazitaet = 1273;
                         ecclevel = ECCLevel.H;
                         break;
                     case "L":
-                        all = 2953; //0x0B89 2953
+                        kapazitaet = 2953;
                         ecclevel = ECCLevel.L;
                         break;
                     case "M":
-                        all = 2331; //0x091B 2331
+                        kapazitaet = 2331;
                         ecclevel = ECCLevel.M;
                         break;
                     // Any level other than H, L or M, including an empty entry, falls back to Q.
                     default:
-                        all = 1663; //0x067F 1663
+                        kapazitaet = 1663;
                         ecclevel = ECCLevel.Q;
                         break;
                 }
@@ -90,11 +90,11 @@ namespace QR
                     // Lines are joined with a newline between them but none after the last; Anzahl
                     // of zero leaves the text empty, and a missing or non-numeric Anzahl throws
                     // into the message box.
-                    text = text + ProfileString.readProfileString(INPUT, "QR", "Text" + (i).ToString()) + (i == ANZAHL ? "" : "\n");
+                    text = text + ProfileString.readProfileString(INPUT, "QR", "Text" + i.ToString()) + (i == ANZAHL ? "" : "\n");
                 }
-                if (text.Length > all)
-                    text = text.Substring(0, all);
-                while (System.Text.Encoding.UTF8.GetByteCount(text) > all)
+                if (text.Length > kapazitaet)
+                    text = text.Substring(0, kapazitaet);
+                while (System.Text.Encoding.UTF8.GetByteCount(text) > kapazitaet)
                     text = text.Substring(0, text.Length - 1);
                 QRCodeGenerator qrGenerator = new QRCodeGenerator();
                 QRCodeData qrCodeData = qrGenerator.CreateQrCode(text, ecclevel, true, false);
