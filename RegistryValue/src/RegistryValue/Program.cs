@@ -57,9 +57,8 @@ namespace RegistryValue
                 if (args[i].Length < 3)
                     continue; // error will fail by 'invalid rootKey'
 
-                // Drops the two-character switch prefix: Length - (Length - 2) is always 2, so
-                // "-kMySW" gives "MySW".
-                string sPara = args[i].Substring(args[i].Length - (args[i].Length - 2));
+                // Drops the two-character switch prefix, so "-kMySW" gives "MySW".
+                string sPara = args[i].Substring(2);
 
                 if (args[i][0] == '-')
                 {
