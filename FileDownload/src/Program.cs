@@ -21,7 +21,7 @@ namespace FileDownload
         private static void Main(string[] args)
         {
             // Parameter abfragen
-            if ((args.Length == 0))
+            if (args.Length == 0)
             {
                 return;
             }
