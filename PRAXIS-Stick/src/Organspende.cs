@@ -63,7 +63,7 @@ namespace PRAXIS_Stick
         /// </summary>
         bool init = true;
 
-        public Organspende(string passwort)
+        public Organspende(string cid)
         {
             //
             // Erforderlich für die Windows Form-Designerunterstützung
@@ -73,7 +73,7 @@ namespace PRAXIS_Stick
 
             // The constructor argument is kept only to be compared with CheckData.card_id when a
             // password is entered.
-            cid = passwort;
+            this.cid = cid;
             toolTip1.SetToolTip(tbPasswort, "Heslo pre editovanie dát zadať");
         }
 
