@@ -61,13 +61,13 @@ namespace PRAXIS_Stick
 
       /// <summary>
       /// auswahl is the position of the doctor in the stored list and is clamped when loading.
-      /// passwort is kept to compare with CheckData.card_id before any change.
+      /// cid is kept to compare with CheckData.card_id before any change.
       /// </summary>
-      public BRechte(int auswahl, string passwort)
+      public BRechte(int auswahl, string cid)
         : this()
       {
         index = auswahl;
-        cid = passwort;
+        this.cid = cid;
       }
 
       private void BRechte_KeyUp(object sender, KeyEventArgs e)
