@@ -280,17 +280,12 @@ namespace PRAXIS_Stick
 
                     // BMI and the three weight limits are computed in CellLeave, so the user
                     // cannot edit them.
-                    DataGridViewColumn dv11 = dgvTabelle.Columns[7];
-                    DataGridViewColumn dv8 = dgvTabelle.Columns[8];
-                    DataGridViewColumn dv9 = dgvTabelle.Columns[9];
-                    DataGridViewColumn dv10 = dgvTabelle.Columns[10];
-                    dv10.ReadOnly = dv9.ReadOnly = dv8.ReadOnly = dv11.ReadOnly = true;
+                    dgvTabelle.Columns[10].ReadOnly = dgvTabelle.Columns[9].ReadOnly = dgvTabelle.Columns[8].ReadOnly = dgvTabelle.Columns[7].ReadOnly = true;
                     dgvTabelle.Columns[8].DefaultCellStyle.BackColor =
                     dgvTabelle.Columns[9].DefaultCellStyle.BackColor =
                     dgvTabelle.Columns[10].DefaultCellStyle.BackColor = Color.LightYellow;
 
-                    DataGridViewColumn dv = dgvTabelle.Columns[11];
-                    dgvTabelle.Columns[12].Visible = dv.Visible = false;
+                    dgvTabelle.Columns[12].Visible = dgvTabelle.Columns[11].Visible = false;
 
                     // The newest date sorts first. bKopieren_Click depends on this, because it
                     // takes grid row 0 as the latest entry.
