@@ -266,24 +266,24 @@ namespace PRAXIS_Stick
                         dgvTabelle.Columns[COL_GBIS].AutoSizeMode =
                         DataGridViewAutoSizeColumnMode.ColumnHeader;
 
-                    dgvTabelle.Columns[1].SortMode =
-                        dgvTabelle.Columns[2].SortMode =
-                        dgvTabelle.Columns[3].SortMode =
-                        dgvTabelle.Columns[4].SortMode =
-                        dgvTabelle.Columns[5].SortMode =
-                        dgvTabelle.Columns[6].SortMode =
-                        dgvTabelle.Columns[7].SortMode =
-                        dgvTabelle.Columns[8].SortMode =
-                        dgvTabelle.Columns[9].SortMode =
-                        dgvTabelle.Columns[10].SortMode =
+                    dgvTabelle.Columns[COL_SYST].SortMode =
+                        dgvTabelle.Columns[COL_DIAST].SortMode =
+                        dgvTabelle.Columns[COL_PF].SortMode =
+                        dgvTabelle.Columns[COL_TEMPERATUR].SortMode =
+                        dgvTabelle.Columns[COL_GROESSE].SortMode =
+                        dgvTabelle.Columns[COL_GEWICHT].SortMode =
+                        dgvTabelle.Columns[COL_BMI].SortMode =
+                        dgvTabelle.Columns[COL_GVON].SortMode =
+                        dgvTabelle.Columns[COL_GIDEAL].SortMode =
+                        dgvTabelle.Columns[COL_GBIS].SortMode =
                         DataGridViewColumnSortMode.NotSortable;
 
                     // BMI and the three weight limits are computed in CellLeave, so the user
                     // cannot edit them.
-                    dgvTabelle.Columns[10].ReadOnly = dgvTabelle.Columns[9].ReadOnly = dgvTabelle.Columns[8].ReadOnly = dgvTabelle.Columns[7].ReadOnly = true;
-                    dgvTabelle.Columns[8].DefaultCellStyle.BackColor =
-                    dgvTabelle.Columns[9].DefaultCellStyle.BackColor =
-                    dgvTabelle.Columns[10].DefaultCellStyle.BackColor = Color.LightYellow;
+                    dgvTabelle.Columns[COL_GBIS].ReadOnly = dgvTabelle.Columns[COL_GIDEAL].ReadOnly = dgvTabelle.Columns[COL_GVON].ReadOnly = dgvTabelle.Columns[COL_BMI].ReadOnly = true;
+                    dgvTabelle.Columns[COL_GVON].DefaultCellStyle.BackColor =
+                    dgvTabelle.Columns[COL_GIDEAL].DefaultCellStyle.BackColor =
+                    dgvTabelle.Columns[COL_GBIS].DefaultCellStyle.BackColor = Color.LightYellow;
 
                     dgvTabelle.Columns[12].Visible = dgvTabelle.Columns[11].Visible = false;
 
@@ -305,14 +305,14 @@ namespace PRAXIS_Stick
                 // applied after binding and sorting.
                 for (int i = 0; i < dgvTabelle.Rows.Count; i++)
                 {
-                    if (!String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[1].Value.ToString()) && !String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[2].Value.ToString()))
-                        Farbe_Blutdruck((UInt16)dgvTabelle.Rows[i].Cells[1].Value, (UInt16)dgvTabelle.Rows[i].Cells[2].Value, i);
-                    if (!String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[4].Value.ToString()))
-                        Farbe_Temperatur((float)dgvTabelle.Rows[i].Cells[4].Value, i);
-                    if (!String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[7].Value.ToString()))
-                        Farbe_BMI((float)dgvTabelle.Rows[i].Cells[7].Value, i);
-                    if (!String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[9].Value.ToString()))
-                        Farbe_Ideal((float)dgvTabelle.Rows[i].Cells[9].Value, i);
+                    if (!String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[COL_SYST].Value.ToString()) && !String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[COL_DIAST].Value.ToString()))
+                        Farbe_Blutdruck((UInt16)dgvTabelle.Rows[i].Cells[COL_SYST].Value, (UInt16)dgvTabelle.Rows[i].Cells[COL_DIAST].Value, i);
+                    if (!String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[COL_TEMPERATUR].Value.ToString()))
+                        Farbe_Temperatur((float)dgvTabelle.Rows[i].Cells[COL_TEMPERATUR].Value, i);
+                    if (!String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[COL_BMI].Value.ToString()))
+                        Farbe_BMI((float)dgvTabelle.Rows[i].Cells[COL_BMI].Value, i);
+                    if (!String.IsNullOrEmpty(dgvTabelle.Rows[i].Cells[COL_GIDEAL].Value.ToString()))
+                        Farbe_Ideal((float)dgvTabelle.Rows[i].Cells[COL_GIDEAL].Value, i);
                 }
                 dgvTabelle.InvalidateColumn(COL_SYST);
                 dgvTabelle.InvalidateColumn(COL_DIAST);
@@ -379,7 +379,7 @@ namespace PRAXIS_Stick
             try
             {
                 // Without a weight there is nothing to compare, so the colours are left unchanged.
-                if (String.IsNullOrEmpty(dgvTabelle.Rows[ri].Cells[6].Value.ToString()))
+                if (String.IsNullOrEmpty(dgvTabelle.Rows[ri].Cells[COL_GEWICHT].Value.ToString()))
                     return;
                 // The weight is rounded to one decimal, the same precision as the ideal weight.
                 // For example, 72.04 kg becomes 72.0 and counts as an exact match for an ideal of
