@@ -333,8 +333,7 @@ namespace PRAXIS_Stick
 
         private void bHilfe_Click(object sender, EventArgs e)
         {
-            HelpNavigator hn = new HelpNavigator();
-            hn = HelpNavigator.KeywordIndex;
+            HelpNavigator hn = HelpNavigator.KeywordIndex;
             Help.ShowHelp(this, CheckData.GetPath() + "PRAXIS-Stick.chm", hn, "Röntgenová snímka");
         }
 
