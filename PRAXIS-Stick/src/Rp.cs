@@ -365,14 +365,14 @@ namespace PRAXIS_Stick
                 // current contents.
                 aerzte.Load(CheckData.GetUserPath() + "Aerzte.xml");
 
-                XmlNode attr = aerzte.DocumentElement;
+                XmlNode aerzte_erster = aerzte.DocumentElement;
                 // This local shadows the field anzahl. The field keeps the last prescription index
                 // and is not touched here.
-                int anzahl = attr.SelectNodes("Arzt").Count;
+                int anzahl = aerzte_erster.SelectNodes("Arzt").Count;
                 // Arzt einlesen
                 for (int cnt = 0; cnt < anzahl; cnt++)
                 {
-                    XmlNode arzt = attr.SelectNodes("Arzt").Item(cnt);
+                    XmlNode arzt = aerzte_erster.SelectNodes("Arzt").Item(cnt);
                     try
                     {
                         // A doctor entry without ArztCode throws here and is skipped by the inner
