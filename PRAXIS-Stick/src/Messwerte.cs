@@ -1186,18 +1186,18 @@ namespace PRAXIS_Stick
             if (String.IsNullOrEmpty(dgvTabelle.Rows[e.RowIndex].Cells[COL_DIAST].Value.ToString()) ||
                 String.IsNullOrEmpty(dgvTabelle.Rows[e.RowIndex].Cells[COL_SYST].Value.ToString())) 
                 return;
-            string cystolisch="";
+            string csystolisch="";
             UInt16 systolisch = (UInt16)dgvTabelle.Rows[e.RowIndex].Cells["Systolisch"].Value;
             if (systolisch > 160)
-                cystolisch = " príliš vysoký (nad 160 vyžaduje liečbu)";
+                csystolisch = " príliš vysoký (nad 160 vyžaduje liečbu)";
             else if (systolisch > 140)
-                cystolisch = " vysoký (nad 140 potrebuje kontrolu)";
+                csystolisch = " vysoký (nad 140 potrebuje kontrolu)";
             else if (systolisch >= 100)
-                cystolisch = " normálny";
+                csystolisch = " normálny";
             else if (systolisch >= 95)
-                cystolisch = " nízky (pod 100 potrebuje kontrolu)";
+                csystolisch = " nízky (pod 100 potrebuje kontrolu)";
             else if (systolisch > 0)
-                cystolisch = " príliš nízky (pod 95 vyžaduje liečbu)";
+                csystolisch = " príliš nízky (pod 95 vyžaduje liečbu)";
 
             string cdiastolisch = "";
             UInt16 diastolisch = (UInt16)dgvTabelle.Rows[e.RowIndex].Cells["Diastolisch"].Value;
@@ -1211,7 +1211,7 @@ namespace PRAXIS_Stick
                 cdiastolisch = " nízky (pod 65 potrebuje kontrolu)";
             else if (diastolisch > 0)
                 cdiastolisch = " príliš nízky (pod 60 vyžaduje liečbu)";
-            MessageBox.Show("Systolický: " + systolisch + cystolisch +
+            MessageBox.Show("Systolický: " + systolisch + csystolisch +
                 "\nDiastolický: " + diastolisch + cdiastolisch, "Krvný tlak", MessageBoxButtons.OK);
         }
 
