@@ -40,14 +40,14 @@ namespace PRAXIS_Stick
 
     #region Konstruktoren
 
-    public Einstellungen(string passwort)
+    public Einstellungen(string cid)
     {
       InitializeComponent();
       Tools.Resize(this);
       // The country and language panels are disabled in the designer, so only these four
       // checkboxes can change.
       plZugriff.Enabled = true;
-      cid = passwort;
+      this.cid = cid;
     }
     #endregion
 
