@@ -34,11 +34,11 @@ namespace PRAXIS_Stick
         private string original = "";
         private string tmporig = "";
 
-        public Backup(string passwort, string sPfad, string sBackVerzeichnis)
+        public Backup(string cid, string sPfad, string sBackVerzeichnis)
         {
             InitializeComponent();
             Tools.Resize(this);
-            cid = passwort;
+            this.cid = cid;
             back_verzeichnis = sBackVerzeichnis;
             pfad = sPfad;
             // There is no separator between the two parts, so sPfad must already end with one.
