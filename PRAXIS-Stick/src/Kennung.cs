@@ -36,7 +36,7 @@ namespace PRAXIS_Stick
 
 			// Reassigning raises TextChanged again. The second pass finds nothing to strip, which
 			// ends the repeat.
-			if (tbKennung.Text.Equals(newIdentifier) == false)
+			if (!tbKennung.Text.Equals(newIdentifier))
 				tbKennung.Text = newIdentifier;
 
 			// OK needs at least four characters.
