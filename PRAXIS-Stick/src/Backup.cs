@@ -486,20 +486,20 @@ namespace PRAXIS_Stick
 
         private void tbKennung_TextChanged(object sender, EventArgs e)
         {
-            string s1 = tbKennung.Text;
-            string s2 = "";
-            for (int j = 0; j < s1.Length; j++)
+            string identifier = tbKennung.Text;
+            string newIdentifier = "";
+            for (int j = 0; j < identifier.Length; j++)
             {
                 // Only ASCII letters and digits survive. Any other character, including accented
                 // letters and spaces, is dropped as it is typed.
-                if ((s1[j] >= 'a' && s1[j] <= 'z') || (s1[j] >= 'A' && s1[j] <= 'Z') || (s1[j] >= '0' && s1[j] <= '9'))
-                    s2 = s2 + s1[j];
+                if ((identifier[j] >= 'a' && identifier[j] <= 'z') || (identifier[j] >= 'A' && identifier[j] <= 'Z') || (identifier[j] >= '0' && identifier[j] <= '9'))
+                    newIdentifier = newIdentifier + identifier[j];
             }
             // Reassigning Text raises TextChanged again, but the second pass finds nothing to
             // strip, so it does not recurse further.
-            if (!tbKennung.Text.Equals(s2))
+            if (!tbKennung.Text.Equals(newIdentifier))
             {
-                tbKennung.Text = s2;
+                tbKennung.Text = newIdentifier;
             }
         }
 
