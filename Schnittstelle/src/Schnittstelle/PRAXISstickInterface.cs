@@ -480,13 +480,13 @@ namespace Schnittstelle
                                 string source = INIFormat.ProfileString.readProfileString(daten, "Befunde", sTags[j]);
                                 if (source != "" && File.Exists(source))
                                 {
-                                    FileInfo sparse = new FileInfo(source);
-                                    if (sparse.Extension.ToUpper() == ".TXT")
+                                    FileInfo sourceInfo = new FileInfo(source);
+                                    if (sourceInfo.Extension.ToUpper() == ".TXT")
                                         File.WriteAllBytes(source, Encoding.Convert(Encoding.Default, Encoding.UTF8, File.ReadAllBytes(source)));
                                     Random generator = new Random();
                                     UInt16 crc = 0;
                                     UInt16 byte_count = (UInt16)generator.Next(1, 65535);
-                                    string Datei = sparse.Name;
+                                    string Datei = sourceInfo.Name;
                                     if (card_id == CheckData.card_id)
                                     {
                                         string action = CheckData.GetUserPath();
@@ -597,13 +597,13 @@ namespace Schnittstelle
                                 string source = INIFormat.ProfileString.readProfileString(daten, "Untersuchungen", sTags[j]);
                                 if (source != "" && File.Exists(source))
                                 {
-                                    FileInfo sparse = new FileInfo(source);
-                                    if (sparse.Extension.ToUpper() == ".TXT")
+                                    FileInfo sourceInfo = new FileInfo(source);
+                                    if (sourceInfo.Extension.ToUpper() == ".TXT")
                                         File.WriteAllBytes(source, Encoding.Convert(Encoding.Default, Encoding.UTF8, File.ReadAllBytes(source)));
                                     Random generator = new Random();
                                     UInt16 crc = 0;
                                     UInt16 byte_count = (UInt16)generator.Next(1, 65535);
-                                    string Datei = sparse.Name;
+                                    string Datei = sourceInfo.Name;
                                     if (card_id == CheckData.card_id)
                                     {
                                         string action = CheckData.GetUserPath();
@@ -1024,13 +1024,13 @@ namespace Schnittstelle
                                 string source = INIFormat.XMLProfileString.readProfileString(daten, "Befunde", sTags[j]);
                                 if (source != "" && File.Exists(source))
                                 {
-                                    FileInfo sparse = new FileInfo(source);
-                                    if (sparse.Extension.ToUpper() == ".TXT")
+                                    FileInfo sourceInfo = new FileInfo(source);
+                                    if (sourceInfo.Extension.ToUpper() == ".TXT")
                                         File.WriteAllBytes(source, Encoding.Convert(Encoding.Default, Encoding.UTF8, File.ReadAllBytes(source)));
                                     Random generator = new Random();
                                     UInt16 crc = 0;
                                     UInt16 byte_count = (UInt16)generator.Next(1, 65535);
-                                    string Datei = sparse.Name;
+                                    string Datei = sourceInfo.Name;
                                     if (card_id == CheckData.card_id)
                                     {
                                         string action = CheckData.GetUserPath();
@@ -1141,13 +1141,13 @@ namespace Schnittstelle
                                 string source = INIFormat.XMLProfileString.readProfileString(daten, "Untersuchungen", sTags[j]);
                                 if (source != "" && File.Exists(source))
                                 {
-                                    FileInfo sparse = new FileInfo(source);
-                                    if (sparse.Extension.ToUpper() == ".TXT")
+                                    FileInfo sourceInfo = new FileInfo(source);
+                                    if (sourceInfo.Extension.ToUpper() == ".TXT")
                                         File.WriteAllBytes(source, Encoding.Convert(Encoding.Default, Encoding.UTF8, File.ReadAllBytes(source)));
                                     Random generator = new Random();
                                     UInt16 crc = 0;
                                     UInt16 byte_count = (UInt16)generator.Next(1, 65535);
-                                    string Datei = sparse.Name;
+                                    string Datei = sourceInfo.Name;
                                     if (card_id == CheckData.card_id)
                                     {
                                         string action = CheckData.GetUserPath();
