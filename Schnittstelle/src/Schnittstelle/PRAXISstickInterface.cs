@@ -489,14 +489,14 @@ namespace Schnittstelle
                                     string Datei = sourceInfo.Name;
                                     if (card_id == CheckData.card_id)
                                     {
-                                        string action = CheckData.GetUserPath();
+                                        string userPath = CheckData.GetUserPath();
                                         try
                                         {
-                                            if (!Directory.Exists(action))
-                                                Directory.CreateDirectory(action);
-                                            if (!Directory.Exists(action + "BEFUNDE\\"))
-                                                Directory.CreateDirectory(action + "BEFUNDE\\");
-                                            File.Copy(source, action + "BEFUNDE\\" + Datei, true);
+                                            if (!Directory.Exists(userPath))
+                                                Directory.CreateDirectory(userPath);
+                                            if (!Directory.Exists(userPath + "BEFUNDE\\"))
+                                                Directory.CreateDirectory(userPath + "BEFUNDE\\");
+                                            File.Copy(source, userPath + "BEFUNDE\\" + Datei, true);
                                             CheckData.DateiKodierenEx(Datei, "BEFUNDE\\", byte_count, out crc);
                                             try
                                             {
@@ -510,7 +510,7 @@ namespace Schnittstelle
                                         }
                                         catch
                                         {
-                                            File.Delete(action + "BEFUNDE\\" + Datei);
+                                            File.Delete(userPath + "BEFUNDE\\" + Datei);
                                             crc = 0;
                                         }
                                         if (crc > 0)
@@ -547,14 +547,14 @@ namespace Schnittstelle
                                     string Datei = (sAry.Length < 2 ? source : sAry[sAry.Length - 1]);
                                     if (card_id == CheckData.card_id)
                                     {
-                                        string action = CheckData.GetUserPath();
+                                        string userPath = CheckData.GetUserPath();
                                         try
                                         {
-                                            if (!Directory.Exists(action))
-                                                Directory.CreateDirectory(action);
-                                            if (!Directory.Exists(action + "BILDER\\"))
-                                                Directory.CreateDirectory(action + "BILDER\\");
-                                            File.Copy(source, action + "BILDER\\" + Datei, true);
+                                            if (!Directory.Exists(userPath))
+                                                Directory.CreateDirectory(userPath);
+                                            if (!Directory.Exists(userPath + "BILDER\\"))
+                                                Directory.CreateDirectory(userPath + "BILDER\\");
+                                            File.Copy(source, userPath + "BILDER\\" + Datei, true);
                                             CheckData.DateiKodierenEx(Datei, "BILDER\\", byte_count, out crc);
                                             try
                                             {
@@ -567,7 +567,7 @@ namespace Schnittstelle
                                         }
                                         catch
                                         {
-                                            File.Delete(action + "BILDER\\" + Datei);
+                                            File.Delete(userPath + "BILDER\\" + Datei);
                                             crc = 0;
                                         }
                                         if (crc > 0)
@@ -606,14 +606,14 @@ namespace Schnittstelle
                                     string Datei = sourceInfo.Name;
                                     if (card_id == CheckData.card_id)
                                     {
-                                        string action = CheckData.GetUserPath();
+                                        string userPath = CheckData.GetUserPath();
                                         try
                                         {
-                                            if (!Directory.Exists(action))
-                                                Directory.CreateDirectory(action);
-                                            if (!Directory.Exists(action + "UNTERSUCHUNGEN\\"))
-                                                Directory.CreateDirectory(action + "UNTERSUCHUNGEN\\");
-                                            File.Copy(source, action + "UNTERSUCHUNGEN\\" + Datei, true);
+                                            if (!Directory.Exists(userPath))
+                                                Directory.CreateDirectory(userPath);
+                                            if (!Directory.Exists(userPath + "UNTERSUCHUNGEN\\"))
+                                                Directory.CreateDirectory(userPath + "UNTERSUCHUNGEN\\");
+                                            File.Copy(source, userPath + "UNTERSUCHUNGEN\\" + Datei, true);
                                             CheckData.DateiKodierenEx(Datei, "UNTERSUCHUNGEN\\", byte_count, out crc);
                                             try
                                             {
@@ -627,7 +627,7 @@ namespace Schnittstelle
                                         }
                                         catch
                                         {
-                                            File.Delete(action + "UNTERSUCHUNGEN\\" + Datei);
+                                            File.Delete(userPath + "UNTERSUCHUNGEN\\" + Datei);
                                             crc = 0;
                                         }
                                         if (crc > 0)
@@ -1033,14 +1033,14 @@ namespace Schnittstelle
                                     string Datei = sourceInfo.Name;
                                     if (card_id == CheckData.card_id)
                                     {
-                                        string action = CheckData.GetUserPath();
+                                        string userPath = CheckData.GetUserPath();
                                         try
                                         {
-                                            if (!Directory.Exists(action))
-                                                Directory.CreateDirectory(action);
-                                            if (!Directory.Exists(action + "BEFUNDE\\"))
-                                                Directory.CreateDirectory(action + "BEFUNDE\\");
-                                            File.Copy(source, action + "BEFUNDE\\" + Datei, true);
+                                            if (!Directory.Exists(userPath))
+                                                Directory.CreateDirectory(userPath);
+                                            if (!Directory.Exists(userPath + "BEFUNDE\\"))
+                                                Directory.CreateDirectory(userPath + "BEFUNDE\\");
+                                            File.Copy(source, userPath + "BEFUNDE\\" + Datei, true);
                                             CheckData.DateiKodierenEx(Datei, "BEFUNDE\\", byte_count, out crc);
                                             try
                                             {
@@ -1054,7 +1054,7 @@ namespace Schnittstelle
                                         }
                                         catch
                                         {
-                                            File.Delete(action + "BEFUNDE\\" + Datei);
+                                            File.Delete(userPath + "BEFUNDE\\" + Datei);
                                             crc = 0;
                                         }
                                         if (crc > 0)
@@ -1091,14 +1091,14 @@ namespace Schnittstelle
                                     string Datei = (sAry.Length < 2 ? source : sAry[sAry.Length - 1]);
                                     if (card_id == CheckData.card_id)
                                     {
-                                        string action = CheckData.GetUserPath();
+                                        string userPath = CheckData.GetUserPath();
                                         try
                                         {
-                                            if (!Directory.Exists(action))
-                                                Directory.CreateDirectory(action);
-                                            if (!Directory.Exists(action + "BILDER\\"))
-                                                Directory.CreateDirectory(action + "BILDER\\");
-                                            File.Copy(source, action + "BILDER\\" + Datei, true);
+                                            if (!Directory.Exists(userPath))
+                                                Directory.CreateDirectory(userPath);
+                                            if (!Directory.Exists(userPath + "BILDER\\"))
+                                                Directory.CreateDirectory(userPath + "BILDER\\");
+                                            File.Copy(source, userPath + "BILDER\\" + Datei, true);
                                             CheckData.DateiKodierenEx(Datei, "BILDER\\", byte_count, out crc);
                                             try
                                             {
@@ -1111,7 +1111,7 @@ namespace Schnittstelle
                                         }
                                         catch
                                         {
-                                            File.Delete(action + "BILDER\\" + Datei);
+                                            File.Delete(userPath + "BILDER\\" + Datei);
                                             crc = 0;
                                         }
                                         if (crc > 0)
@@ -1150,14 +1150,14 @@ namespace Schnittstelle
                                     string Datei = sourceInfo.Name;
                                     if (card_id == CheckData.card_id)
                                     {
-                                        string action = CheckData.GetUserPath();
+                                        string userPath = CheckData.GetUserPath();
                                         try
                                         {
-                                            if (!Directory.Exists(action))
-                                                Directory.CreateDirectory(action);
-                                            if (!Directory.Exists(action + "UNTERSUCHUNGEN\\"))
-                                                Directory.CreateDirectory(action + "UNTERSUCHUNGEN\\");
-                                            File.Copy(source, action + "UNTERSUCHUNGEN\\" + Datei, true);
+                                            if (!Directory.Exists(userPath))
+                                                Directory.CreateDirectory(userPath);
+                                            if (!Directory.Exists(userPath + "UNTERSUCHUNGEN\\"))
+                                                Directory.CreateDirectory(userPath + "UNTERSUCHUNGEN\\");
+                                            File.Copy(source, userPath + "UNTERSUCHUNGEN\\" + Datei, true);
                                             CheckData.DateiKodierenEx(Datei, "UNTERSUCHUNGEN\\", byte_count, out crc);
                                             try
                                             {
@@ -1171,7 +1171,7 @@ namespace Schnittstelle
                                         }
                                         catch
                                         {
-                                            File.Delete(action + "UNTERSUCHUNGEN\\" + Datei);
+                                            File.Delete(userPath + "UNTERSUCHUNGEN\\" + Datei);
                                             crc = 0;
                                         }
                                         if (crc > 0)
