@@ -327,9 +327,9 @@ namespace Schnittstelle
                                 Fehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "Lekár / pacient sa nenašiel");
                                 return false;
                             }
-                            int tmpNum = -1;
-                            TAN = Crypt.Crypto(Crypt.IdString(), Util.Maske, out tmpNum);
-                            if (tmpNum <= 0)
+                            int ergebnis = -1;
+                            TAN = Crypt.Crypto(Crypt.IdString(), Util.Maske, out ergebnis);
+                            if (ergebnis <= 0)
                             {
                                 Fehler(daten, "Ergebnis", "Fehler", (++nFehler).ToString());
                                 Fehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "Interná TAN-chyba");
@@ -874,9 +874,9 @@ namespace Schnittstelle
                             XMLFehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "Arzt / Patient nicht gefunden");
                             return false;
                         }
-                        int tmpNum = -1;
-                        TAN = Crypt.Crypto(Crypt.IdString(), Util.Maske, out tmpNum);
-                        if (tmpNum <= 0)
+                        int ergebnis = -1;
+                        TAN = Crypt.Crypto(Crypt.IdString(), Util.Maske, out ergebnis);
+                        if (ergebnis <= 0)
                         {
                             XMLFehler(daten, "Ergebnis", "Fehler", (++nFehler).ToString());
                             XMLFehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "Interner TAN-Fehler");
