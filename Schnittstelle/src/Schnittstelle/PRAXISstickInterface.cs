@@ -811,8 +811,7 @@ namespace Schnittstelle
                     XMLFehler(daten, "Ergebnis", "Fehler" + nFehler.ToString(), "Ungültige Aufgabe: " + task);
                     return false;
                 }
-                string PatID = "";
-                PatID = INIFormat.XMLProfileString.readProfileString(daten, "Patient", "Id");
+                string PatID = INIFormat.XMLProfileString.readProfileString(daten, "Patient", "Id");
                 if (PatID == "")
                 {
                     XMLFehler(daten, "Ergebnis", "Fehler", (++nFehler).ToString());
