@@ -58,8 +58,8 @@ namespace PRAXIS_Stick
 	/* Oberfläche für 768 x 1024 erstellt */
 	public static bool Resize(Form f)
 	{
-	    if(	(	(768 != Screen.PrimaryScreen.WorkingArea.Height) || 
-			(1024 != Screen.PrimaryScreen.WorkingArea.Width) ))
+	    if(	(	(Konstanten.BILD_HOEHE != Screen.PrimaryScreen.WorkingArea.Height) || 
+			(Konstanten.BILD_BREITE != Screen.PrimaryScreen.WorkingArea.Width) ))
 	    {
 		f.ClientSize = new Size( (int)(f.ClientSize.Width  * Konstanten.SKALA_BREITE),
 					 (int)(f.ClientSize.Height * Konstanten.SKALA_HOEHE) );
