@@ -159,7 +159,7 @@ namespace PRAXIS_Stick
 	    if(! File.Exists( GetUserPath() + dPfad + dDatei ))
 		return false;
 
-	    if(cid.Length < 255)
+	    if(cid.Length < Konstanten.LG_CID)
 		return false;
 
 	    try
@@ -277,7 +277,7 @@ namespace PRAXIS_Stick
 
 	    cid = File.ReadAllText( cardId );
 
-	    return (cid.Length == 255);
+	    return (cid.Length == Konstanten.LG_CID);
 	}
 	
 	public static string GetCIDEnc( DateTime dt )
@@ -289,7 +289,7 @@ namespace PRAXIS_Stick
 
 	public static string GetCountry()
 	{
-	    if(cid.Length == 255)
+	    if(cid.Length == Konstanten.LG_CID)
 		return cid.Substring( 253, 2 ).ToUpper();
 	    else    
 		return ""; 
