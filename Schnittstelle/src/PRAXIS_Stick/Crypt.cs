@@ -36,7 +36,7 @@ namespace PRAXIS_Stick
 		{
 		    UInt16 c = (UInt16)(ckey + 1);
 		    ckey = (char)c;
-		    ckey = Convert.ToChar( ((UInt16)c) % 94 + 33 );
+		    ckey = Convert.ToChar( c % 94 + 33 );
 		}
 		crypt = ckey.ToString() + crypt;
 		ergebnis = 1;
