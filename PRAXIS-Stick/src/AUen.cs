@@ -45,7 +45,7 @@ namespace PRAXIS_Stick
 
             XmlNode xmlknotenAerzte;
             int i;
-            string AU;
+            string arztCode;
             System.Data.DataRow zeile;
             int iAnzahlArbeitsunfaehigkeiten = xmlknotenAU.SelectNodes("Arbeitsunfaehigkeit").Count;
             if (iAnzahlArbeitsunfaehigkeiten == 0)
@@ -87,7 +87,7 @@ namespace PRAXIS_Stick
                 // the machine culture.
                 for (i = 0; i < iAnzahlArbeitsunfaehigkeiten; ++i)
                 {
-                    AU = "";
+                    arztCode = "";
                     XmlNode xmlknotenUnteranzeigeVonAU = xmlknotenAU.SelectNodes("Arbeitsunfaehigkeit").Item(i);
                     // Every field sits in its own try. A missing element throws at InnerText and a
                     // bad date throws in Parse. The empty catch leaves the cell DBNull, and the
@@ -122,13 +122,13 @@ namespace PRAXIS_Stick
                     {
                         // The first Arzt with a matching ArztCode supplies name and specialty.
                         // Without a match, Arzt and Fach stay DBNull.
-                        AU = xmlknotenUnteranzeigeVonAU.SelectSingleNode("ArztCode").InnerText;
+                        arztCode = xmlknotenUnteranzeigeVonAU.SelectSingleNode("ArztCode").InnerText;
                         for (int z = 0; z < iAnzahlAerzte; z++)
                         {
                             XmlNode xmlknotenUnteranzeigenVonAerzten = xmlknotenAerzte.SelectNodes("Arzt").Item(z);
                             try
                             {
-                                if (AU == xmlknotenUnteranzeigenVonAerzten.SelectSingleNode("ArztCode").InnerText)
+                                if (arztCode == xmlknotenUnteranzeigenVonAerzten.SelectSingleNode("ArztCode").InnerText)
                                 {
                                     try
                                     {

@@ -45,7 +45,7 @@ namespace PRAXIS_Stick
 
             XmlNode xmlknotenAerzte;
             int i;
-            string AllerName;
+            string arztCode;
             System.Data.DataRow zeile;
             int iAnzahlAllergien = xmlknotenAllergien.SelectNodes("Allergie").Count;
             if (iAnzahlAllergien == 0)
@@ -84,7 +84,7 @@ namespace PRAXIS_Stick
                 // any machine culture.
                 for (i = 0; i < iAnzahlAllergien; ++i)
                 {
-                    AllerName = "";
+                    arztCode = "";
                     XmlNode xmlknotenUnteranzeigeVonAllergien = xmlknotenAllergien.SelectNodes("Allergie").Item(i);
                     // Each field has its own try. A missing element makes SelectSingleNode return
                     // null and InnerText throw, and a bad date throws in Parse. The empty catch
@@ -107,13 +107,13 @@ namespace PRAXIS_Stick
                     {
                         // The first Arzt with the same ArztCode supplies name and specialty. With
                         // no match, Arzt and Fach stay DBNull.
-                        AllerName = xmlknotenUnteranzeigeVonAllergien.SelectSingleNode("ArztCode").InnerText;
+                        arztCode = xmlknotenUnteranzeigeVonAllergien.SelectSingleNode("ArztCode").InnerText;
                         for (int z = 0; z < iAnzahlAerzten; z++)
                         {
                             XmlNode xmlknotenUnteranzeigenVonAerzten = xmlknotenAerzte.SelectNodes("Arzt").Item(z);
                             try
                             {
-                                if (AllerName == xmlknotenUnteranzeigenVonAerzten.SelectSingleNode("ArztCode").InnerText)
+                                if (arztCode == xmlknotenUnteranzeigenVonAerzten.SelectSingleNode("ArztCode").InnerText)
                                 {
                                     try
                                     {

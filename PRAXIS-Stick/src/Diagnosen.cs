@@ -101,7 +101,7 @@ namespace PRAXIS_Stick
                     // and Fach empty.
                     try
                     {
-                        String hilf = diag.SelectSingleNode("ArztCode").InnerText;
+                        String arztCode = diag.SelectSingleNode("ArztCode").InnerText;
                         for (Int32 iDoks = 0; iDoks < countAllAerzte; iDoks++)
                         {
                             XmlNode arzt = allArzt.SelectNodes("Arzt").Item(iDoks);
@@ -110,7 +110,7 @@ namespace PRAXIS_Stick
                             {
                                 // A doctor without an ArztCode node throws here. The inner catch
                                 // skips that doctor and the scan goes on.
-                                if (hilf == arzt.SelectSingleNode("ArztCode").InnerText)
+                                if (arztCode == arzt.SelectSingleNode("ArztCode").InnerText)
                                 {
                                     try
                                     {

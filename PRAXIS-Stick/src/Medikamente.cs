@@ -271,7 +271,7 @@ namespace PRAXIS_Stick
                         }
                         try
                         {
-                            string str = node3.SelectSingleNode("ArztCode").InnerText;
+                            string arztCode = node3.SelectSingleNode("ArztCode").InnerText;
                             // Linear search of the doctor list. The first matching ArztCode wins.
                             // With no match, Arzt and Fach stay empty.
                             for (int j = 0; j < num2; j++)
@@ -279,7 +279,7 @@ namespace PRAXIS_Stick
                                 XmlNode node4 = node2.SelectNodes("Arzt").Item(j);
                                 try
                                 {
-                                    if (str == node4.SelectSingleNode("ArztCode").InnerText)
+                                    if (arztCode == node4.SelectSingleNode("ArztCode").InnerText)
                                     {
                                         try
                                         {

@@ -125,10 +125,10 @@ namespace PRAXIS_Stick
                     // passes it to UW, so a row opens its own entry whatever the view's sort or
                     // filter.
                     myNewRow["Zaehler"] = i;
-                    string stmp = "";
+                    string arztCode = "";
                     try
                     {
-                        stmp = xmlNode2.SelectSingleNode("ArztCode").InnerText;
+                        arztCode = xmlNode2.SelectSingleNode("ArztCode").InnerText;
                         // The first doctor with a matching ArztCode wins. With no match, Arzt
                         // stays empty.
                         for (int j = 0; j < anzahlA; j++)
@@ -136,7 +136,7 @@ namespace PRAXIS_Stick
                             XmlNode xmlNode3 = xmlNode1.SelectNodes("Arzt").Item(j);
                             try
                             {
-                                if (stmp == xmlNode3.SelectSingleNode("ArztCode").InnerText)
+                                if (arztCode == xmlNode3.SelectSingleNode("ArztCode").InnerText)
                                 {
                                     try
                                     {
@@ -155,17 +155,17 @@ namespace PRAXIS_Stick
                     catch { }
                     try
                     {
-                        stmp = xmlNode2.SelectSingleNode("AbrechnenderArzt").InnerText;
+                        arztCode = xmlNode2.SelectSingleNode("AbrechnenderArzt").InnerText;
                         // An empty code skips the lookup, so AbrechnenderArzt stays DBNull, which
                         // the IsNull filter relies on.
-                        if (stmp.Length > 0)
+                        if (arztCode.Length > 0)
                         {
                             for (int j = 0; j < anzahlA; j++)
                             {
                                 XmlNode xmlNode3 = xmlNode1.SelectNodes("Arzt").Item(j);
                                 try
                                 {
-                                    if (stmp == xmlNode3.SelectSingleNode("ArztCode").InnerText)
+                                    if (arztCode == xmlNode3.SelectSingleNode("ArztCode").InnerText)
                                     {
                                         try
                                         {
