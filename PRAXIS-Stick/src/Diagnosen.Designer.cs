@@ -21,11 +21,11 @@ namespace PRAXIS_Stick {
             this.rbArzt = new System.Windows.Forms.RadioButton();
             this.rbDatum = new System.Windows.Forms.RadioButton();
             this.rbAlle = new System.Windows.Forms.RadioButton();
-            this.dgvAllergien = new System.Windows.Forms.DataGridView();
+            this.dgvDiagnosen = new System.Windows.Forms.DataGridView();
             this.bOK = new System.Windows.Forms.Button();
             this.bHilfe = new System.Windows.Forms.Button();
             this.gbAuswahl.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvAllergien)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvDiagnosen)).BeginInit();
             this.SuspendLayout();
             // 
             // gbAuswahl
@@ -103,27 +103,27 @@ namespace PRAXIS_Stick {
             this.rbAlle.UseVisualStyleBackColor = true;
             this.rbAlle.CheckedChanged += new System.EventHandler(this.rbAlle_CheckedChanged);
             // 
-            // dgvAllergien
+            // dgvDiagnosen
             // 
-            this.dgvAllergien.AllowUserToAddRows = false;
-            this.dgvAllergien.AllowUserToDeleteRows = false;
+            this.dgvDiagnosen.AllowUserToAddRows = false;
+            this.dgvDiagnosen.AllowUserToDeleteRows = false;
             dataGridViewCellStyle1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.Maroon;
-            this.dgvAllergien.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.dgvAllergien.BackgroundColor = System.Drawing.Color.AliceBlue;
-            this.dgvAllergien.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.dgvAllergien.CausesValidation = false;
-            this.dgvAllergien.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvAllergien.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.dgvAllergien.GridColor = System.Drawing.SystemColors.ControlText;
-            this.dgvAllergien.Location = new System.Drawing.Point(12, 12);
-            this.dgvAllergien.MultiSelect = false;
-            this.dgvAllergien.Name = "dgvAllergien";
-            this.dgvAllergien.ReadOnly = true;
-            this.dgvAllergien.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvAllergien.Size = new System.Drawing.Size(674, 267);
-            this.dgvAllergien.TabIndex = 0;
+            this.dgvDiagnosen.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgvDiagnosen.BackgroundColor = System.Drawing.Color.AliceBlue;
+            this.dgvDiagnosen.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.dgvDiagnosen.CausesValidation = false;
+            this.dgvDiagnosen.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvDiagnosen.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.dgvDiagnosen.GridColor = System.Drawing.SystemColors.ControlText;
+            this.dgvDiagnosen.Location = new System.Drawing.Point(12, 12);
+            this.dgvDiagnosen.MultiSelect = false;
+            this.dgvDiagnosen.Name = "dgvDiagnosen";
+            this.dgvDiagnosen.ReadOnly = true;
+            this.dgvDiagnosen.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvDiagnosen.Size = new System.Drawing.Size(674, 267);
+            this.dgvDiagnosen.TabIndex = 0;
             // 
             // bOK
             // 
@@ -155,7 +155,7 @@ namespace PRAXIS_Stick {
             this.ControlBox = false;
             this.Controls.Add(this.bHilfe);
             this.Controls.Add(this.gbAuswahl);
-            this.Controls.Add(this.dgvAllergien);
+            this.Controls.Add(this.dgvDiagnosen);
             this.Controls.Add(this.bOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.KeyPreview = true;
@@ -166,7 +166,7 @@ namespace PRAXIS_Stick {
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Diagnosen_KeyUp);
             this.gbAuswahl.ResumeLayout(false);
             this.gbAuswahl.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvAllergien)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvDiagnosen)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -177,7 +177,7 @@ namespace PRAXIS_Stick {
         private System.Windows.Forms.RadioButton rbArzt;
         private System.Windows.Forms.RadioButton rbDatum;
         private System.Windows.Forms.RadioButton rbAlle;
-        private System.Windows.Forms.DataGridView dgvAllergien;
+        private System.Windows.Forms.DataGridView dgvDiagnosen;
         private System.Windows.Forms.Button bOK;
         private System.Windows.Forms.RadioButton rbICD;
         private System.Windows.Forms.Button bHilfe;

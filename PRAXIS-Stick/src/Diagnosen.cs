@@ -139,29 +139,29 @@ namespace PRAXIS_Stick
                 }
 
                 // The column indices follow the order of Columns.Add above.
-                dgvAllergien.DataSource = sicht;
+                dgvDiagnosen.DataSource = sicht;
                 // "d" shows the short date pattern of the current culture.
-                dgvAllergien.Columns[0].DefaultCellStyle.Format = "d";
-                dgvAllergien.Columns[0].HeaderText = "Od";
-                dgvAllergien.Columns[0].Width = (Int32)(70 * Konstanten.SKALA_BREITE);
-                dgvAllergien.Columns[0].DefaultCellStyle.BackColor = Color.LightCyan;
-                dgvAllergien.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgvDiagnosen.Columns[0].DefaultCellStyle.Format = "d";
+                dgvDiagnosen.Columns[0].HeaderText = "Od";
+                dgvDiagnosen.Columns[0].Width = (Int32)(70 * Konstanten.SKALA_BREITE);
+                dgvDiagnosen.Columns[0].DefaultCellStyle.BackColor = Color.LightCyan;
+                dgvDiagnosen.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
-                dgvAllergien.Columns[1].HeaderText = "MKCH";
-                dgvAllergien.Columns[1].Width = (Int32)(60 * Konstanten.SKALA_BREITE);
+                dgvDiagnosen.Columns[1].HeaderText = "MKCH";
+                dgvDiagnosen.Columns[1].Width = (Int32)(60 * Konstanten.SKALA_BREITE);
 
-                dgvAllergien.Columns[2].HeaderText = "Diagnóza";
-                dgvAllergien.Columns[2].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                dgvAllergien.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
-                dgvAllergien.Columns[2].DefaultCellStyle.BackColor = Color.Gainsboro;
+                dgvDiagnosen.Columns[2].HeaderText = "Diagnóza";
+                dgvDiagnosen.Columns[2].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                dgvDiagnosen.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgvDiagnosen.Columns[2].DefaultCellStyle.BackColor = Color.Gainsboro;
 
-                dgvAllergien.Columns[3].HeaderText = "Lekár";
-                dgvAllergien.Columns[3].DefaultCellStyle.BackColor = Color.Beige;
+                dgvDiagnosen.Columns[3].HeaderText = "Lekár";
+                dgvDiagnosen.Columns[3].DefaultCellStyle.BackColor = Color.Beige;
 
-                dgvAllergien.Columns[4].HeaderText = "Špecializácia";
-                dgvAllergien.Columns[4].DefaultCellStyle.BackColor = Color.WhiteSmoke;
+                dgvDiagnosen.Columns[4].HeaderText = "Špecializácia";
+                dgvDiagnosen.Columns[4].DefaultCellStyle.BackColor = Color.WhiteSmoke;
 
-                dgvAllergien.Columns[5].Visible = false;
+                dgvDiagnosen.Columns[5].Visible = false;
 
                 // Shows the newest diagnoses first.
                 sicht.Sort = "Datum DESC";
@@ -206,12 +206,12 @@ namespace PRAXIS_Stick
         /// </summary>
         private void rbSort(String p)
         {
-            if (dgvAllergien.Rows.Count == 0) return;
+            if (dgvDiagnosen.Rows.Count == 0) return;
 
-            if (dgvAllergien.CurrentRow.Cells[p].Value.ToString() == "") return;
+            if (dgvDiagnosen.CurrentRow.Cells[p].Value.ToString() == "") return;
             // Single quotes are doubled for the filter expression. For example, O'Neil becomes
             // 'O''Neil'.
-            sicht.RowFilter = p + "='" + dgvAllergien.CurrentRow.Cells[p].Value.ToString().Replace("'", "''") + "'";
+            sicht.RowFilter = p + "='" + dgvDiagnosen.CurrentRow.Cells[p].Value.ToString().Replace("'", "''") + "'";
         }
 
         private void bHilfe_Click(object sender, EventArgs e)
