@@ -169,7 +169,7 @@ namespace PRAXIS_Stick
 				dgvImpfungen.Columns[0].DefaultCellStyle.Format = "d";
 
 				dgvImpfungen.Columns[0].HeaderText = "Očkovaný dňa";
-				dgvImpfungen.Columns[0].Width = (int)((double)90 * Konstanten.SKALA_BREITE);
+				dgvImpfungen.Columns[0].Width = (int)(90 * Konstanten.SKALA_BREITE);
 				dgvImpfungen.Columns[0].DefaultCellStyle.BackColor = Color.LightCyan;
 				dgvImpfungen.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 

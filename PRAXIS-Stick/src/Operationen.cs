@@ -25,7 +25,7 @@ namespace PRAXIS_Stick {
 			if (e.KeyCode == Keys.F1) {
 				// KeyPreview is set on the form, so F1 reaches this handler even when the grid has
 				// focus.
-				bHilfe_Click (sender, (EventArgs) e);
+				bHilfe_Click (sender, e);
 				e.Handled = true;
 			}
 		}
