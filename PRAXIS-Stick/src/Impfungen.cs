@@ -51,7 +51,7 @@ namespace PRAXIS_Stick
 
 			XmlNode xmlDocumentElement = xmlDocument.DocumentElement;
 
-			XmlNode xmlNode;
+			XmlNode aerzte;
 
 			int nodeCount = xmlDocumentElement.SelectNodes("Impfung").Count;
 
@@ -66,13 +66,13 @@ namespace PRAXIS_Stick
 				return;
 			}
 
-			XmlDocument xmlDocument1 = new XmlDocument();
+			XmlDocument xmlDocumentAerzte = new XmlDocument();
 
-			xmlDocument1.Load(CheckData.GetUserPath() + "Aerzte.xml");
+			xmlDocumentAerzte.Load(CheckData.GetUserPath() + "Aerzte.xml");
 
-			xmlNode = xmlDocument1.DocumentElement;
+			aerzte = xmlDocumentAerzte.DocumentElement;
 
-			int node1Cout = xmlNode.SelectNodes("Arzt").Count;
+			int anzahlAerzte = aerzte.SelectNodes("Arzt").Count;
 
 			try
 			{
@@ -99,7 +99,7 @@ namespace PRAXIS_Stick
 
 				for (int i = 0; i < nodeCount; i++)
 				{
-					XmlNode xmlNode1 = xmlDocumentElement.SelectNodes("Impfung").Item(i);
+					XmlNode impfung = xmlDocumentElement.SelectNodes("Impfung").Item(i);
 
 					DataRow datarow = tabelle.NewRow();
 
@@ -107,48 +107,48 @@ namespace PRAXIS_Stick
 					// and the row is still added.
 					try
 					{
-						datarow["Datum"] = DateTime.Parse(xmlNode1.SelectSingleNode("Datum").InnerText, culture);
+						datarow["Datum"] = DateTime.Parse(impfung.SelectSingleNode("Datum").InnerText, culture);
 					}
 					catch {}
 
 					try
 					{
-						datarow["Impfung"] = xmlNode1.SelectSingleNode("Bezeichnung").InnerText;
+						datarow["Impfung"] = impfung.SelectSingleNode("Bezeichnung").InnerText;
 					}
 					catch {}
 
 					try
 					{
-						datarow["Id"] = xmlNode1.SelectSingleNode("Id").InnerText;
+						datarow["Id"] = impfung.SelectSingleNode("Id").InnerText;
 					}
 					catch {}
 
 					try
 					{
-						string arztCode = xmlNode1.SelectSingleNode("ArztCode").InnerText;
+						string arztCode = impfung.SelectSingleNode("ArztCode").InnerText;
 
 						// The first doctor with the same ArztCode wins. With no match, Arzt and
 						// Fach stay empty.
-						for (int j1 = 0; j1 < node1Cout; j1++)
+						for (int j = 0; j < anzahlAerzte; j++)
 						{
-							XmlNode xmlNode2 = xmlNode.SelectNodes("Arzt").Item(j1);
+							XmlNode arzt = aerzte.SelectNodes("Arzt").Item(j);
 
 							try
 							{
-								if (arztCode == xmlNode2.SelectSingleNode("ArztCode").InnerText)
+								if (arztCode == arzt.SelectSingleNode("ArztCode").InnerText)
 								{
 									try
 									{
 										// An empty Zusatz adds no leading space, giving "Name
 										// Vorname" instead of " Name Vorname".
-										datarow["Arzt"] = (xmlNode2.SelectSingleNode("Zusatz").InnerText == "" ? "" : xmlNode2.SelectSingleNode("Zusatz").InnerText + " ")
-											+ xmlNode2.SelectSingleNode("Name").InnerText + " " + xmlNode2.SelectSingleNode("Vorname").InnerText;
+										datarow["Arzt"] = (arzt.SelectSingleNode("Zusatz").InnerText == "" ? "" : arzt.SelectSingleNode("Zusatz").InnerText + " ")
+											+ arzt.SelectSingleNode("Name").InnerText + " " + arzt.SelectSingleNode("Vorname").InnerText;
 									}
 									catch {}
 
 									try
 									{
-										datarow["Fach"] = xmlNode2.SelectSingleNode("Fach").InnerText;
+										datarow["Fach"] = arzt.SelectSingleNode("Fach").InnerText;
 									}
 									catch {}
 

@@ -207,10 +207,10 @@ namespace PRAXIS_Stick
             }
             else
             {
-                XmlDocument document2 = new XmlDocument();
-                document2.Load(CheckData.GetUserPath() + "Aerzte.xml");
-                XmlNode node2 = document2.DocumentElement;
-                int num2 = node2.SelectNodes("Arzt").Count;
+                XmlDocument documentAerzte = new XmlDocument();
+                documentAerzte.Load(CheckData.GetUserPath() + "Aerzte.xml");
+                XmlNode aerzte = documentAerzte.DocumentElement;
+                int anzahlAerzte = aerzte.SelectNodes("Arzt").Count;
                 try
                 {
                     // On a repeated load the table keeps its columns and the view bound to it, and
@@ -233,7 +233,7 @@ namespace PRAXIS_Stick
                     IFormatProvider provider = new CultureInfo("de-DE");
                     for (int i = 0; i < count; i++)
                     {
-                        XmlNode node3 = documentElement.SelectNodes("Medikament").Item(i);
+                        XmlNode medikament = documentElement.SelectNodes("Medikament").Item(i);
                         DataRow row = this.tabelle.NewRow();
                         // Each field has its own try because SelectSingleNode returns null for a
                         // missing element. A missing field leaves that cell DBNull and the row is
@@ -242,7 +242,7 @@ namespace PRAXIS_Stick
                         {
                             // Dates are read in German format, for example "05.03.2012" becomes 5
                             // March 2012, whatever the machine's culture.
-                            row["Datum"] = DateTime.Parse(node3.SelectSingleNode("Datum").InnerText,
+                            row["Datum"] = DateTime.Parse(medikament.SelectSingleNode("Datum").InnerText,
                                 provider);
                         }
                         catch
@@ -250,55 +250,55 @@ namespace PRAXIS_Stick
                         }
                         try
                         {
-                            row["Medikament"] = node3.SelectSingleNode("Bezeichnung").InnerText;
+                            row["Medikament"] = medikament.SelectSingleNode("Bezeichnung").InnerText;
                         }
                         catch
                         {
                         }
                         try
                         {
-                            row["Dosis"] = node3.SelectSingleNode("Dosis").InnerText;
+                            row["Dosis"] = medikament.SelectSingleNode("Dosis").InnerText;
                         }
                         catch
                         {
                         }
                         try
                         {
-                            row["Id"] = node3.SelectSingleNode("Id").InnerText;
+                            row["Id"] = medikament.SelectSingleNode("Id").InnerText;
                         }
                         catch
                         {
                         }
                         try
                         {
-                            string arztCode = node3.SelectSingleNode("ArztCode").InnerText;
+                            string arztCode = medikament.SelectSingleNode("ArztCode").InnerText;
                             // Linear search of the doctor list. The first matching ArztCode wins.
                             // With no match, Arzt and Fach stay empty.
-                            for (int j = 0; j < num2; j++)
+                            for (int j = 0; j < anzahlAerzte; j++)
                             {
-                                XmlNode node4 = node2.SelectNodes("Arzt").Item(j);
+                                XmlNode arzt = aerzte.SelectNodes("Arzt").Item(j);
                                 try
                                 {
-                                    if (arztCode == node4.SelectSingleNode("ArztCode").InnerText)
+                                    if (arztCode == arzt.SelectSingleNode("ArztCode").InnerText)
                                     {
                                         try
                                         {
                                             // An empty Zusatz adds no leading space, for example
                                             // "Dr." + "Novak" + "Jan" gives "Dr. Novak Jan", or
                                             // "Novak Jan" without a title.
-                                            row["Arzt"] = ((node4.SelectSingleNode("Zusatz").InnerText ==
+                                            row["Arzt"] = ((arzt.SelectSingleNode("Zusatz").InnerText ==
                                                 ""
                                                 ? ""
-                                                : (node4.SelectSingleNode("Zusatz").InnerText + " "))
-                                                           + node4.SelectSingleNode("Name").InnerText + " " +
-                                                           node4.SelectSingleNode("Vorname").InnerText);
+                                                : (arzt.SelectSingleNode("Zusatz").InnerText + " "))
+                                                           + arzt.SelectSingleNode("Name").InnerText + " " +
+                                                           arzt.SelectSingleNode("Vorname").InnerText);
                                         }
                                         catch
                                         {
                                         }
                                         try
                                         {
-                                            row["Fach"] = node4.SelectSingleNode("Fach").InnerText;
+                                            row["Fach"] = arzt.SelectSingleNode("Fach").InnerText;
                                         }
                                         catch
                                         {

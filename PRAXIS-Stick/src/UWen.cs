@@ -37,7 +37,7 @@ namespace PRAXIS_Stick
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(CheckData.GetUserPath() + "UW.xml");
             XmlNode xmlNode = xmlDoc.DocumentElement;
-            XmlNode xmlNode1;
+            XmlNode aerzte;
 
             int anzahlU = xmlNode.SelectNodes("Ueberweisung").Count;
             // With no referrals, the details button and filter group are hidden, so no handler
@@ -51,8 +51,8 @@ namespace PRAXIS_Stick
 
             XmlDocument xmlDocA = new XmlDocument();
             xmlDocA.Load(CheckData.GetUserPath() + "Aerzte.xml");
-            xmlNode1 = xmlDocA.DocumentElement;
-            int anzahlA = xmlNode1.SelectNodes("Arzt").Count;
+            aerzte = xmlDocA.DocumentElement;
+            int anzahlA = aerzte.SelectNodes("Arzt").Count;
 
             try
             {
@@ -83,13 +83,13 @@ namespace PRAXIS_Stick
                 DataRow myNewRow;
                 for (i = 0; i < anzahlU; i++)
                 {
-                    XmlNode xmlNode2 = xmlNode.SelectNodes("Ueberweisung").Item(i);
+                    XmlNode ueberweisung = xmlNode.SelectNodes("Ueberweisung").Item(i);
                     myNewRow = tabelle.NewRow();
                     try
                     {
                         // Each field is read separately, so a missing or bad element leaves only
                         // that column empty and the row is still added.
-                        myNewRow["Datum"] = DateTime.Parse(xmlNode2.SelectSingleNode("Datum").InnerText, culture);
+                        myNewRow["Datum"] = DateTime.Parse(ueberweisung.SelectSingleNode("Datum").InnerText, culture);
                     }
                     catch { }
                     try
@@ -108,17 +108,17 @@ namespace PRAXIS_Stick
                     catch { }
                     try
                     {
-                        myNewRow["UWan"] = xmlNode2.SelectSingleNode("UWan").InnerText;
+                        myNewRow["UWan"] = ueberweisung.SelectSingleNode("UWan").InnerText;
                     }
                     catch { }
                     try
                     {
-                        myNewRow["Id"] = xmlNode2.SelectSingleNode("Id").InnerText;
+                        myNewRow["Id"] = ueberweisung.SelectSingleNode("Id").InnerText;
                     }
                     catch { }
                     try
                     {
-                        myNewRow["IdA"] = xmlNode2.SelectSingleNode("IdA").InnerText;
+                        myNewRow["IdA"] = ueberweisung.SelectSingleNode("IdA").InnerText;
                     }
                     catch { }
                     // Zaehler is the position among the Ueberweisung nodes in UW.xml. bUW_Click
@@ -128,22 +128,22 @@ namespace PRAXIS_Stick
                     string arztCode = "";
                     try
                     {
-                        arztCode = xmlNode2.SelectSingleNode("ArztCode").InnerText;
+                        arztCode = ueberweisung.SelectSingleNode("ArztCode").InnerText;
                         // The first doctor with a matching ArztCode wins. With no match, Arzt
                         // stays empty.
                         for (int j = 0; j < anzahlA; j++)
                         {
-                            XmlNode xmlNode3 = xmlNode1.SelectNodes("Arzt").Item(j);
+                            XmlNode arzt = aerzte.SelectNodes("Arzt").Item(j);
                             try
                             {
-                                if (arztCode == xmlNode3.SelectSingleNode("ArztCode").InnerText)
+                                if (arztCode == arzt.SelectSingleNode("ArztCode").InnerText)
                                 {
                                     try
                                     {
                                         // Zusatz and its trailing space are added only when it is
                                         // non-empty.
-                                        myNewRow["Arzt"] = (xmlNode3.SelectSingleNode("Zusatz").InnerText == "" ? "" : xmlNode3.SelectSingleNode("Zusatz").InnerText + " ")
-                                            + xmlNode3.SelectSingleNode("Name").InnerText + " " + xmlNode3.SelectSingleNode("Vorname").InnerText;
+                                        myNewRow["Arzt"] = (arzt.SelectSingleNode("Zusatz").InnerText == "" ? "" : arzt.SelectSingleNode("Zusatz").InnerText + " ")
+                                            + arzt.SelectSingleNode("Name").InnerText + " " + arzt.SelectSingleNode("Vorname").InnerText;
                                     }
                                     catch { }
                                     break;
@@ -155,21 +155,21 @@ namespace PRAXIS_Stick
                     catch { }
                     try
                     {
-                        arztCode = xmlNode2.SelectSingleNode("AbrechnenderArzt").InnerText;
+                        arztCode = ueberweisung.SelectSingleNode("AbrechnenderArzt").InnerText;
                         // An empty code skips the lookup, so AbrechnenderArzt stays DBNull, which
                         // the IsNull filter relies on.
                         if (arztCode.Length > 0)
                         {
                             for (int j = 0; j < anzahlA; j++)
                             {
-                                XmlNode xmlNode3 = xmlNode1.SelectNodes("Arzt").Item(j);
+                                XmlNode arzt = aerzte.SelectNodes("Arzt").Item(j);
                                 try
                                 {
-                                    if (arztCode == xmlNode3.SelectSingleNode("ArztCode").InnerText)
+                                    if (arztCode == arzt.SelectSingleNode("ArztCode").InnerText)
                                     {
                                         try
                                         {
-                                            myNewRow["AbrechnenderArzt"] = xmlNode3.SelectSingleNode("Name").InnerText + " " + xmlNode3.SelectSingleNode("Vorname").InnerText;
+                                            myNewRow["AbrechnenderArzt"] = arzt.SelectSingleNode("Name").InnerText + " " + arzt.SelectSingleNode("Vorname").InnerText;
                                         }
                                         catch { }
                                         break;
