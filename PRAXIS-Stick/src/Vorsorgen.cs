@@ -51,13 +51,13 @@ namespace PRAXIS_Stick
             doc.Load(CheckData.GetUserPath() + "Vorsorgen.xml");
 
             XmlNode allData = doc.DocumentElement;
-            XmlNode a;
+            XmlNode aerzte;
 
-            int cO = allData.SelectNodes("Vorsorge").Count, cA;
+            int anzahl = allData.SelectNodes("Vorsorge").Count, anzahlAerzte;
 
             // With no entries, the doctor file is not read, the grid is never bound and the
             // selection group is hidden.
-            if (cO == 0)
+            if (anzahl == 0)
             {
                 MessageBox.Show("Žiadne údaje nie sú k dispozícii", "",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -65,11 +65,11 @@ namespace PRAXIS_Stick
                 return;
             }
 
-            XmlDocument ad = new XmlDocument();
-            ad.Load(CheckData.GetUserPath() + "Aerzte.xml");
+            XmlDocument docAerzte = new XmlDocument();
+            docAerzte.Load(CheckData.GetUserPath() + "Aerzte.xml");
 
-            a = ad.DocumentElement;
-            cA = a.SelectNodes("Arzt").Count;
+            aerzte = docAerzte.DocumentElement;
+            anzahlAerzte = aerzte.SelectNodes("Arzt").Count;
 
             try
             {
@@ -97,9 +97,9 @@ namespace PRAXIS_Stick
                 DataRow row;
                 string arztCode;
 
-                for (int i = 0; i < cO; i++)
+                for (int i = 0; i < anzahl; i++)
                 {
-                    XmlNode v = allData.SelectNodes("Vorsorge").Item(i);
+                    XmlNode vorsorge = allData.SelectNodes("Vorsorge").Item(i);
                     row = tabelle.NewRow();
 
                     // Each field is read in its own try. A missing element makes SelectSingleNode
@@ -107,37 +107,37 @@ namespace PRAXIS_Stick
                     // row is still added.
                     try
                     {
-                        row["Datum"] = DateTime.Parse(v.SelectSingleNode(
+                        row["Datum"] = DateTime.Parse(vorsorge.SelectSingleNode(
                             "Datum").InnerText, germanCulture);
                     }
                     catch { }
 
                     try
                     {
-                        row["Untersuchung"] = v.SelectSingleNode(
+                        row["Untersuchung"] = vorsorge.SelectSingleNode(
                             "Bezeichnung").InnerText;
                     }
                     catch { }
 
                     try
                     {
-                        row["Id"] = v.SelectSingleNode(
+                        row["Id"] = vorsorge.SelectSingleNode(
                             "Id").InnerText;
                     }
                     catch { }
 
                     try
                     {
-                        arztCode = v.SelectSingleNode("ArztCode").InnerText;
+                        arztCode = vorsorge.SelectSingleNode("ArztCode").InnerText;
                         // The first doctor with a matching code wins. With no match, doctor and
                         // specialty stay empty.
-                        for (int j = 0; j < cA; j++)
+                        for (int j = 0; j < anzahlAerzte; j++)
                         {
-                            XmlNode b = a.SelectNodes("Arzt").Item(j);
+                            XmlNode arzt = aerzte.SelectNodes("Arzt").Item(j);
 
                             try
                             {
-                                if (arztCode == b.SelectSingleNode(
+                                if (arztCode == arzt.SelectSingleNode(
                                     "ArztCode").InnerText)
                                 {
                                     try
@@ -145,22 +145,22 @@ namespace PRAXIS_Stick
                                         // The prefix and its space appear only when Zusatz is
                                         // non-empty: "Dr.", "N", "V" gives "Dr. N V", and an empty
                                         // Zusatz gives "N V".
-                                        row["Arzt"] = (b.SelectSingleNode(
+                                        row["Arzt"] = (arzt.SelectSingleNode(
                                             "Zusatz").InnerText != "" ? 
-                                            b.SelectSingleNode(
+                                            arzt.SelectSingleNode(
                                             "Zusatz").InnerText + " " :
                                             "") 
                                             + 
-                                            b.SelectSingleNode(
+                                            arzt.SelectSingleNode(
                                             "Name").InnerText + " " + 
-                                            b.SelectSingleNode(
+                                            arzt.SelectSingleNode(
                                             "Vorname").InnerText;
                                     }
                                     catch { }
 
                                     try
                                     {
-                                        row["Fach"] = b.SelectSingleNode(
+                                        row["Fach"] = arzt.SelectSingleNode(
                                             "Fach").InnerText;
                                     }
                                     catch { }

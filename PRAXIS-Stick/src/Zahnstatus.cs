@@ -49,13 +49,13 @@ namespace PRAXIS_Stick
             doc.Load(CheckData.GetUserPath() + "Zahnstatus.xml");
 
             XmlNode allData = doc.DocumentElement;
-            XmlNode a;
+            XmlNode aerzte;
 
-            int cO = allData.SelectNodes("Status").Count, cA;
+            int anzahl = allData.SelectNodes("Status").Count, anzahlAerzte;
 
             // With no entries, the doctor file is not read and the grid is never bound. The detail
             // button is hidden too, so no detail can be opened.
-            if (cO == 0)
+            if (anzahl == 0)
             {
                 MessageBox.Show("Žiadne údaje nie sú k dispozícii", "",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -63,11 +63,11 @@ namespace PRAXIS_Stick
                 return;
             }
 
-            XmlDocument ad = new XmlDocument();
-            ad.Load(CheckData.GetUserPath() + "Aerzte.xml");
+            XmlDocument docAerzte = new XmlDocument();
+            docAerzte.Load(CheckData.GetUserPath() + "Aerzte.xml");
 
-            a = ad.DocumentElement;
-            cA = a.SelectNodes("Arzt").Count;
+            aerzte = docAerzte.DocumentElement;
+            anzahlAerzte = aerzte.SelectNodes("Arzt").Count;
 
             try
             {
@@ -96,23 +96,23 @@ namespace PRAXIS_Stick
                 DataRow row;
                 string arztCode;
 
-                for (int i = 0; i < cO; i++)
+                for (int i = 0; i < anzahl; i++)
                 {
-                    XmlNode u = allData.SelectNodes("Status").Item(i);
+                    XmlNode status = allData.SelectNodes("Status").Item(i);
                     row = tabelle.NewRow();
 
                     // Each field is read in its own try. A missing element is swallowed and leaves
                     // the cell DBNull, while the row is still added.
                     try
                     {
-                        row["Datum"] = DateTime.Parse(u.SelectSingleNode(
+                        row["Datum"] = DateTime.Parse(status.SelectSingleNode(
                             "Datum").InnerText, germanCulture);
                     }
                     catch { }
 
                     try
                     {
-                        row["Id"] = u.SelectSingleNode(
+                        row["Id"] = status.SelectSingleNode(
                             "Id").InnerText;
                     }
                     catch { }
@@ -122,7 +122,7 @@ namespace PRAXIS_Stick
                         // Bild is true only when IdR has text. A missing IdR sets false in the
                         // catch, so unlike the other columns Bild is never DBNull.
                         row["Bild"] =
-                            (u.SelectSingleNode("IdR").InnerText.Length > 0);
+                            (status.SelectSingleNode("IdR").InnerText.Length > 0);
                     }
                     catch { row["Bild"] = false; }
 
@@ -133,38 +133,38 @@ namespace PRAXIS_Stick
 
                     try
                     {
-                        arztCode = u.SelectSingleNode("ArztCode").InnerText;
+                        arztCode = status.SelectSingleNode("ArztCode").InnerText;
                         // The first doctor with a matching code wins. With no match, dentist and
                         // specialty stay empty.
-                        for (int j = 0; j < cA; j++)
+                        for (int j = 0; j < anzahlAerzte; j++)
                         {
-                            XmlNode b = a.SelectNodes("Arzt").Item(j);
+                            XmlNode arzt = aerzte.SelectNodes("Arzt").Item(j);
 
                             try
                             {
-                                if (arztCode == b.SelectSingleNode(
+                                if (arztCode == arzt.SelectSingleNode(
                                     "ArztCode").InnerText)
                                 {
                                     try
                                     {
                                         // The prefix and its space appear only when Zusatz is
                                         // non-empty: "Dr.", "N", "V" gives "Dr. N V".
-                                        row["Arzt"] = (b.SelectSingleNode(
+                                        row["Arzt"] = (arzt.SelectSingleNode(
                                             "Zusatz").InnerText != "" ? 
-                                            b.SelectSingleNode(
+                                            arzt.SelectSingleNode(
                                             "Zusatz").InnerText + " " :
                                             "") 
                                             + 
-                                            b.SelectSingleNode(
+                                            arzt.SelectSingleNode(
                                             "Name").InnerText + " " + 
-                                            b.SelectSingleNode(
+                                            arzt.SelectSingleNode(
                                             "Vorname").InnerText;
                                     }
                                     catch { }
 
                                     try
                                     {
-                                        row["Fach"] = b.SelectSingleNode(
+                                        row["Fach"] = arzt.SelectSingleNode(
                                             "Fach").InnerText;
                                     }
                                     catch { }
