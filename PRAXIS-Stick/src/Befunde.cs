@@ -55,8 +55,8 @@ namespace PRAXIS_Stick
             // XmlDocument(Arzt)
             XmlDocument xmla = new XmlDocument();
             xmla.Load(CheckData.GetUserPath() + "Aerzte.xml");
-            XmlNode knotena = xmla.DocumentElement;
-            int anzA = knotena.SelectNodes("Arzt").Count;
+            XmlNode aerzte = xmla.DocumentElement;
+            int anzA = aerzte.SelectNodes("Arzt").Count;
 
             try
             {
@@ -79,34 +79,34 @@ namespace PRAXIS_Stick
 
                 for (int row = 0; row < anzB; row++)
                 {
-                    XmlNode knoten1 = knoten.SelectNodes("Befund").Item(row);
+                    XmlNode befund = knoten.SelectNodes("Befund").Item(row);
 
                     zlgDataRow = tabelle.NewRow();
 
-                    try { zlgDataRow["Datum"] = DateTime.Parse(knoten1.SelectSingleNode("Datum").InnerText, culture); }
+                    try { zlgDataRow["Datum"] = DateTime.Parse(befund.SelectSingleNode("Datum").InnerText, culture); }
                     catch { }
-                    try { zlgDataRow["Datei"] = knoten1.SelectSingleNode("BefundDatei").InnerText; }
+                    try { zlgDataRow["Datei"] = befund.SelectSingleNode("BefundDatei").InnerText; }
                     catch { }
-                    try { zlgDataRow["Id"] = knoten1.SelectSingleNode("Id").InnerText; }
+                    try { zlgDataRow["Id"] = befund.SelectSingleNode("Id").InnerText; }
                     catch { }
                     // Position in Befunde.xml, bleibt beim Sortieren und Filtern
                     zlgDataRow["Zaehler"] = row;
                     try
                     {
-                        string aerzteCode = knoten1.SelectSingleNode("ArztCode").InnerText;
+                        string aerzteCode = befund.SelectSingleNode("ArztCode").InnerText;
 
                         for (int a = 0; a < anzA; a++)
                         {
-                            XmlNode knoten2 = knotena.SelectNodes("Arzt").Item(a);
+                            XmlNode arzt = aerzte.SelectNodes("Arzt").Item(a);
 
                             try
                             {
-                                if (aerzteCode == knoten2.SelectSingleNode("ArztCode").InnerText)
+                                if (aerzteCode == arzt.SelectSingleNode("ArztCode").InnerText)
                                 {
-                                    try { zlgDataRow["Arzt"] = (knoten2.SelectSingleNode("Zusatz").InnerText == "" ? "" : knoten2.SelectSingleNode("Zusatz").InnerText + " ") + knoten2.SelectSingleNode("Name").InnerText + " " +
-                                                              knoten2.SelectSingleNode("Vorname").InnerText; }
+                                    try { zlgDataRow["Arzt"] = (arzt.SelectSingleNode("Zusatz").InnerText == "" ? "" : arzt.SelectSingleNode("Zusatz").InnerText + " ") + arzt.SelectSingleNode("Name").InnerText + " " +
+                                                              arzt.SelectSingleNode("Vorname").InnerText; }
                                     catch { }
-                                    try { zlgDataRow["Fach"] = knoten2.SelectSingleNode("Fach").InnerText; }
+                                    try { zlgDataRow["Fach"] = arzt.SelectSingleNode("Fach").InnerText; }
                                     catch { }
                                     break;
                                 }

@@ -53,8 +53,8 @@ namespace PRAXIS_Stick
             // XmlDocument(Arzt)
             XmlDocument xmla = new XmlDocument();
             xmla.Load(CheckData.GetUserPath() + "Aerzte.xml");
-            XmlNode knotena = xmla.DocumentElement;
-            int anzA = knotena.SelectNodes("Arzt").Count;
+            XmlNode aerzte = xmla.DocumentElement;
+            int anzA = aerzte.SelectNodes("Arzt").Count;
 
             try
             {
@@ -78,36 +78,36 @@ namespace PRAXIS_Stick
 
                 for (int row = 0; row < anzU; row++)
                 {
-                    XmlNode knoten1 = knoten.SelectNodes("Untersuchung").Item(row);
+                    XmlNode untersuchung = knoten.SelectNodes("Untersuchung").Item(row);
 
                     zlgDataRow = tabelle.NewRow();
 
-                    try { zlgDataRow["Datum"] = DateTime.Parse(knoten1.SelectSingleNode("Datum").InnerText, culture); }
+                    try { zlgDataRow["Datum"] = DateTime.Parse(untersuchung.SelectSingleNode("Datum").InnerText, culture); }
                     catch { }
-                    try { zlgDataRow["Bezeichnung"] = knoten1.SelectSingleNode("Bezeichnung").InnerText; }
+                    try { zlgDataRow["Bezeichnung"] = untersuchung.SelectSingleNode("Bezeichnung").InnerText; }
                     catch { }
-                    try { zlgDataRow["Datei"] = knoten1.SelectSingleNode("Datei").InnerText; }
+                    try { zlgDataRow["Datei"] = untersuchung.SelectSingleNode("Datei").InnerText; }
                     catch { }
-                    try { zlgDataRow["Id"] = knoten1.SelectSingleNode("Id").InnerText; }
+                    try { zlgDataRow["Id"] = untersuchung.SelectSingleNode("Id").InnerText; }
                     catch { }
                     // Position in Untersuchungen.xml, bleibt beim Sortieren und Filtern
                     zlgDataRow["Zaehler"] = row;
                     try
                     {
-                        string aerzteCode = knoten1.SelectSingleNode("ArztCode").InnerText;
+                        string aerzteCode = untersuchung.SelectSingleNode("ArztCode").InnerText;
 
                         for (int a = 0; a < anzA; a++)
                         {
-                            XmlNode knoten2 = knotena.SelectNodes("Arzt").Item(a);
+                            XmlNode arzt = aerzte.SelectNodes("Arzt").Item(a);
 
                             try
                             {
-                                if (aerzteCode == knoten2.SelectSingleNode("ArztCode").InnerText)
+                                if (aerzteCode == arzt.SelectSingleNode("ArztCode").InnerText)
                                 {
-                                    try { zlgDataRow["Arzt"] = (knoten2.SelectSingleNode("Zusatz").InnerText == "" ? "" : knoten2.SelectSingleNode("Zusatz").InnerText + " ") + knoten2.SelectSingleNode("Name").InnerText + " " +
-                                                              knoten2.SelectSingleNode("Vorname").InnerText; }
+                                    try { zlgDataRow["Arzt"] = (arzt.SelectSingleNode("Zusatz").InnerText == "" ? "" : arzt.SelectSingleNode("Zusatz").InnerText + " ") + arzt.SelectSingleNode("Name").InnerText + " " +
+                                                              arzt.SelectSingleNode("Vorname").InnerText; }
                                     catch { }
-                                    try { zlgDataRow["Fach"] = knoten2.SelectSingleNode("Fach").InnerText; }
+                                    try { zlgDataRow["Fach"] = arzt.SelectSingleNode("Fach").InnerText; }
                                     catch { }
                                     break;
                                 }
