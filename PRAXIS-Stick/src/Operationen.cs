@@ -35,11 +35,11 @@ namespace PRAXIS_Stick {
 			xOperationen.Load (CheckData.GetUserPath () + @"Operationen.xml");
 
 			XmlNode xOPs = xOperationen.DocumentElement;
-			int isOP = xOPs.SelectNodes ("Operation").Count;
+			int anzahl = xOPs.SelectNodes ("Operation").Count;
 
 			// Hiding the filter group keeps its handlers from running; they use sicht, which is
 			// still null on this path.
-			if (isOP == 0) {
+			if (anzahl == 0) {
 				MessageBox.Show (@"Žiadne údaje nie sú k dispozícii", @"", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				gbAuswahl.Visible = false;
 				return;
@@ -49,7 +49,7 @@ namespace PRAXIS_Stick {
 			xAerzte.Load (CheckData.GetUserPath () + @"Aerzte.xml");
 			XmlNode xArzt;
 			xArzt = xAerzte.DocumentElement;
-			int isArzt = xArzt.SelectNodes ("Arzt").Count;
+			int anzahlAerzte = xArzt.SelectNodes ("Arzt").Count;
 
 			try {
 				if (tabelle == null) {
@@ -69,7 +69,7 @@ namespace PRAXIS_Stick {
 				// Dates are read in German format whatever the user's culture is, so "24.12.2010"
 				// means 24 December.
 				IFormatProvider zielKultur = new CultureInfo ("de-DE");
-				for (int o = 0; o < isOP; o++) {
+				for (int o = 0; o < anzahl; o++) {
 					string Code = @"";
 
 					XmlNode xOperation = xOPs.SelectNodes ("Operation").Item (o);
@@ -93,7 +93,7 @@ namespace PRAXIS_Stick {
 					// Fach stay empty.
 					try {
 						Code = xOperation.SelectSingleNode (@"ArztCode").InnerText;
-						for (int a = 0; a < isArzt; a++) {
+						for (int a = 0; a < anzahlAerzte; a++) {
 							XmlNode xChildArzt = xArzt.SelectNodes ("Arzt").Item (a);
 							try {
 								if (Code == xChildArzt.SelectSingleNode (@"ArztCode").InnerText) {
