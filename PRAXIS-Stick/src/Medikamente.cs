@@ -397,7 +397,7 @@ namespace PRAXIS_Stick
             {
                 // Empty covers DBNull too, since it converts to an empty string. A filter on it
                 // would match nothing.
-                if (!(this.dgvMedikamente.CurrentRow.Cells[p].Value.ToString() == ""))
+                if (this.dgvMedikamente.CurrentRow.Cells[p].Value.ToString() != "")
                 {
                     this.sicht.RowFilter = p + "='" +
                                            this.dgvMedikamente.CurrentRow.Cells[p].Value.ToString().Replace("'", "''") +
